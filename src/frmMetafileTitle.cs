@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using Seldalia.JALROLIO.WinX12.File;
 using Seldalia.JALROLIO;
 
 

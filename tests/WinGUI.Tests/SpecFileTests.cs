@@ -1,0 +1,46 @@
+using System.IO;
+using Xunit;
+
+namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
+{
+    public class SpecFileTests
+    {
+        [Fact]
+        public void ReadUDGSplitsNamesFromValuesAndJoinsRepeatedKeys()
+        {
+            string dir = TestFolder.Make();
+            string udg = Path.Combine(dir, "gdp.udg");
+            File.WriteAllText(udg, "freq: 12\nsrsnam: gdp\nnoline\nAR1: 0.5\n"
+                + "almostout$ao2001.1: 3.1\nalmostout$ao2002.5: 2.9\n");
+
+            ReadUDG r = new ReadUDG(udg);
+
+            Assert.Equal(" 12", r["freq"]);
+            Assert.Equal(" gdp", r["srsnam"]);
+            Assert.Null(r["noline"]);
+            Assert.Equal(": 0.5", r["AR"]);
+            Assert.Equal("ao2001.1: 3.1,ao2002.5: 2.9", r["almostout"]);
+        }
+
+        [Fact]
+        public void WriteSpecWritesSectionsInCallOrderAsKeyValueLines()
+        {
+            string spec = Path.Combine(TestFolder.Make(), "gdp");
+            WriteSpec ws = new WriteSpec(spec);
+            SDictionary<string, string> series = new SDictionary<string, string>();
+            series.Add("title", "\"GDP\"");
+            series.Add("start", "2001.1");
+            series.Add("period", "");
+            series.Add("span", "#(2001.1,)");
+            ws.Series(series, "");
+            SDictionary<string, string> x11 = new SDictionary<string, string>();
+            x11.Add("mode", "mult");
+            ws.x11(x11, "seasonal adjustment");
+            ws.WriteToFile();
+
+            string text = File.ReadAllText(spec + ".spc");
+            Assert.Equal("series{ \n    title = \"GDP\"\n    start = 2001.1\n    #span = (2001.1,)\n}\n"
+                + "x11{ \n\t#seasonal adjustment\n    mode = mult\n}\n", text);
+        }
+    }
+}
