@@ -189,9 +189,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 
 						for (int i=0;i<tfiSpecFile.Length;i++)
 						{
-							// FileInfo items show their file name through ToString, which
-							// chooseSpecFile relies on to rebuild the path.
-							this.lbxDataForNewSpec.Items.Add(tfiSpecFile[i]);
+							// The bare file name is listed, which chooseSpecFile relies on to
+							// rebuild the path.
+							this.lbxDataForNewSpec.Items.Add(tfiSpecFile[i].Name);
 						}
 					}
 				}

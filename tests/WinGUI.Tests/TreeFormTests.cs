@@ -1,0 +1,75 @@
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ExpTreeLib;
+using Xunit;
+
+namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
+{
+    public class TreeFormTests
+    {
+        static object Field(object form, string name)
+        {
+            return form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        static string Folder(params string[] files)
+        {
+            string dir = TestFolder.Make();
+            foreach (string f in files) File.WriteAllText(Path.Combine(dir, f), "");
+            return dir;
+        }
+
+        [Fact]
+        public void DeleteFilesListsRunsAndExtensionsAndDeletesTheCheckedFilesOnOK()
+        {
+            string dir = Folder("a.spc", "a.out", "a.udg", "b.spc");
+            string[] shown = null;
+            Timer answer = new Timer { Interval = 100 };
+            answer.Tick += delegate
+            {
+                FrmConfirmDelete cd = Application.OpenForms.OfType<FrmConfirmDelete>().FirstOrDefault();
+                if (cd == null) return;
+                answer.Stop();
+                shown = ((ListBox)Field(cd, "lbxFiles")).Items.Cast<string>().OrderBy(n => n).ToArray();
+                cd.AcceptButton.PerformClick();
+            };
+            using (FrmDeleteFiles form = new FrmDeleteFiles())
+            {
+                form.Show();
+                ((ExpTree)Field(form, "ctmExplorerWindow")).ExpandANode(dir, true);
+                CheckedListBox files = (CheckedListBox)Field(form, "clbFiles");
+                CheckedListBox exts = (CheckedListBox)Field(form, "clbExtensions");
+                Assert.Equal(new object[] { "a", "b" }, files.Items.Cast<object>());
+                Assert.Equal(new object[] { "*.out", "*.spc", "*.udg" }, exts.Items.Cast<object>());
+
+                files.SetItemChecked(0, true);
+                exts.SetItemChecked(2, false);
+                answer.Start();
+                ((Button)Field(form, "btnDelete")).PerformClick();
+            }
+            Assert.Equal(new[] { "a.out", "a.spc" }, shown);
+            Assert.Equal(new[] { "a.udg", "b.spc" }, Directory.GetFiles(dir).Select(Path.GetFileName).OrderBy(n => n));
+        }
+
+        [Fact]
+        public void DataMetafileDialogListsTheSpecFilesOfItsFolderAndReturnsTheChosenOne()
+        {
+            string dir = Folder("a.spc", "b.spc", "c.dta");
+            using (Form owner = new Form())
+            {
+                frmDataMetaFile form = new frmDataMetaFile(dir + "\\");
+                form.Owner = owner;
+                form.Show();
+                ListBox specs = (ListBox)Field(form, "lbxDataForNewSpec");
+                Assert.Equal(new[] { "a.spc", "b.spc" }, specs.Items.Cast<object>().Select(o => o.ToString()).OrderBy(n => n));
+
+                specs.SelectedItem = "b.spc";
+                ((Button)Field(form, "btnOK")).PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.Equal(dir + "\\b.spc", form.GetSpecName);
+            }
+        }
+    }
+}
