@@ -1705,6 +1705,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 this.x12_time = FrmSettings.TimeDiscrepancy;
                 wcs.EditorProgram = FrmSettings.EditorProgram;
                 ViewFileInfo.SetColorComments(FrmSettings.ColorComments);
+                wcs.ColorComments = FrmSettings.ColorComments ? "y" : "n";
                 ViewFileInfo.setX13(wcs.InstallPath, wcs.Executable);
                 // The built-in close-window menu items only apply when files open in the internal
                 // viewer, that is, when no external editor is set.
