@@ -314,7 +314,7 @@ static class Engine
             int end = s.Per - 1 + n - 1;
             var u = new StringBuilder();
             u.Append("date: " + now.ToString("MMM dd, yyyy", Inv) + "\ntime: " + now.ToString("HH.mm.ss", Inv));
-            u.Append("\nversion: 1.0\nbuild: 1\noutput: " + output + ".out\nsrsnam: " + s.Name + "\nfreq: " + p);
+            u.Append("\nversion: 1.0\nbuild: 1\nsrsnam: " + s.Name + "\nfreq: " + p);
             u.Append("\nspan: " + s.Per + "," + s.Year + " to " + (end % p + 1) + "," + (s.Year + end / p));
             u.Append("\nnobs: " + n + "\ntransform: " + transform);
             if (s.Function == "auto")
