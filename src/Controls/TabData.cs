@@ -221,7 +221,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Controls
 		}
 		public string GetMetafileName()
 		{
-			return tbxData.Text.Substring(tbxData.Text.ToString().LastIndexOf("\\")+1,tbxData.Text.Length-tbxData.Text.ToString().LastIndexOf("\\")-1);
+			return Path.GetFileName(tbxData.Text);
 		}
 		public string GetTitle()
 		{
@@ -1423,7 +1423,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Controls
 		{
 			// Passes the folder part of the data path together with the current title state, so
 			// reopening the dialog shows the earlier choice.
-			frmMetafileTitle frm = new frmMetafileTitle( tbxData.Text.Trim().Substring(0,tbxData.Text.Trim().LastIndexOf("\\")), strMetaTitleType,strMetaTitle);
+			frmMetafileTitle frm = new frmMetafileTitle( Path.GetDirectoryName(tbxData.Text.Trim()), strMetaTitleType,strMetaTitle);
 			if( frm.ShowDialog()==DialogResult.OK )
 			{
 				strMetaTitleType=frm.GetTitleType();
