@@ -385,10 +385,10 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             runX12p2 = x13run.SpecPath;
             // The engine runs on its own thread so the UI thread stays free to show and paint the
             // progress dialog, which blocks in ShowDialog.
+            newform = new FrmProgress(alPossibleOutputFiles);
             threadX12A = new Thread(new ThreadStart(RunX12Arima));
             threadX12A.Start();
 
-            newform = new FrmProgress(alPossibleOutputFiles);
             newform.Owner = runFrom;
             // The dialog normally closes when RunX12Arima finishes. Cancel returns here while the
             // thread may still be running, and Thread.Abort on .NET Framework raises
