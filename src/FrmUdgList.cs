@@ -344,6 +344,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 							// If cmdt has no '.', LastIndexOf returns -1 and Substring throws.
 							// That is reported as a problem with the current line.
 							cmdt = cmdt.Substring(0,cmdt.LastIndexOf("."));
+							if (infile.IndexOf(".")>-1) infile = infile.Substring(0,infile.LastIndexOf("."));
 						}
 						alMetaFilesOut.Add(path+infile+".udg");
 

@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Seldalia.JALROLIO.Winx13.Common;
-using Seldalia.JALROLIO.Winx13.WinGUI;
 
 namespace Seldalia.JALROLIO.WinX12.WinGUI {
     /// <summary>
@@ -647,6 +645,115 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI {
         #endregion
 
         #region Okay / Cancel
+
+        /// <summary>
+        /// Okay event handler: writes every control back to the setting the constructor read it
+        /// from, using the same off values (-1, 1, 0, 3 or 100).
+        /// </summary>
+        private void btnOkay_Click(object sender, System.EventArgs e) {
+            CheckBox[] peaks = {chkFailS1,chkFailS2,chkFailS3,chkFailS4,chkFailS5,chkFailT1,chkFailT2};
+            CheckBox[] warnPeaks = {chkWarnS1,chkWarnS2,chkWarnS3,chkWarnS4,chkWarnS5,chkWarnT1,chkWarnT2};
+            string[] codes = {"s1","s2","s3","s4","s5","t1","t2"};
+            string failPeaks = "";
+            string warnPeaksText = "";
+            for(int i=0; i<7; i++) {
+                if(peaks[i].Checked)
+                    failPeaks += " " + codes[i];
+                if(warnPeaks[i].Checked)
+                    warnPeaksText += " " + codes[i];
+            }
+            ds.FailSpectrumPeaks = failPeaks.Trim();
+            ds.WarnSpectrumPeaks = warnPeaksText.Trim();
+
+            ds.FailNonsigPeak = chkFailNonsigPk.Checked ? (double)nudFailNonsigPeak.Value : -1;
+            ds.WarnNonsigPeak = chkWarnNonsigPk.Checked ? (double)nudWarnNonsigPeak.Value : -1;
+            ds.FailD11F = chkFailD11F.Checked ? (double)nudFailD11F.Value : 1.0;
+            ds.FailD11F3yr = chkFailD11F3yr.Checked ? (double)nudFailD11F3yr.Value : 1.0;
+            ds.WarnD11F = chkWarnD11F.Checked ? (double)nudWarnD11F.Value : 1.0;
+            ds.WarnD11F3yr = chkWarnD11F3yr.Checked ? (double)nudWarnD11F3yr.Value : 1.0;
+
+            // Each Q statistic series takes its group's value when both the group and the series
+            // are checked.
+            double qs = chkFailQSFull.Checked ? (double)nudFailQSFull.Value : 1.0;
+            ds.FailQsSadj = chkFailQS_SadjFull.Checked ? qs : 1.0;
+            ds.FailQsSadjExt = chkFailQS_SadjExtFull.Checked ? qs : 1.0;
+            ds.FailQsIrr = chkFailQS_IrrFull.Checked ? qs : 1.0;
+            ds.FailQsIrrExt = chkFailQS_IrrExtFull.Checked ? qs : 1.0;
+            qs = chkFailQS8.Checked ? (double)nudFailQS8.Value : 1.0;
+            ds.FailQs8Sadj = chkFailQS_Sadj8.Checked ? qs : 1.0;
+            ds.FailQs8SadjExt = chkFailQS_SadjExt8.Checked ? qs : 1.0;
+            ds.FailQs8Irr = chkFailQS_Irr8.Checked ? qs : 1.0;
+            ds.FailQs8IrrExt = chkFailQS_IrrExt8.Checked ? qs : 1.0;
+            qs = chkWarnQSFull.Checked ? (double)nudWarnQSFull.Value : 1.0;
+            ds.WarnQsSadj = chkWarnQS_SadjFull.Checked ? qs : 1.0;
+            ds.WarnQsSadjExt = chkWarnQS_SadjExtFull.Checked ? qs : 1.0;
+            ds.WarnQsIrr = chkWarnQS_IrrFull.Checked ? qs : 1.0;
+            ds.WarnQsIrrExt = chkWarnQS_IrrExtFull.Checked ? qs : 1.0;
+            qs = chkWarnQS8.Checked ? (double)nudWarnQS8.Value : 1.0;
+            ds.WarnQs8Sadj = chkWarnQS_Sadj8.Checked ? qs : 1.0;
+            ds.WarnQs8SadjExt = chkWarnQS_SadjExt8.Checked ? qs : 1.0;
+            ds.WarnQs8Irr = chkWarnQS_Irr8.Checked ? qs : 1.0;
+            ds.WarnQs8IrrExt = chkWarnQS_IrrExt8.Checked ? qs : 1.0;
+
+            ds.FailP = chkFailReg.Checked ? (double)nudFailP.Value : 1;
+            ds.FailT = chkFailReg.Checked ? (double)nudFailT.Value : 0;
+            ds.WarnP = chkWarnReg.Checked ? (double)nudWarnP.Value : 1;
+            ds.WarnT = chkWarnReg.Checked ? (double)nudWarnT.Value : 0;
+            ds.FailOutT = chkFailOutT.Checked ? (double)nudFailOutT.Value : 0;
+            ds.WarnOutT = chkWarnOutT.Checked ? (double)nudWarnOutT.Value : 0;
+            ds.FailNormal = chkFailNormal.Checked;
+            ds.WarnNormal = chkWarnNormal.Checked;
+
+            ds.FailNumLBQ = (int)nudFailLBQ.Value;
+            ds.WarnNumLBQ = (int)nudWarnLBQ.Value;
+            ds.FailLBQ12 = chkFailLbq12.Checked;
+            ds.FailLBQ24 = chkFailLbq24.Checked;
+            ds.WarnLBQ12 = chkWarnLbq12.Checked;
+            ds.WarnLBQ24 = chkWarnLbq24.Checked;
+            ds.FailNumBPQ = (int)nudFailBPQ.Value;
+            ds.WarnNumBPQ = (int)nudWarnBPQ.Value;
+            ds.FailBPQ12 = chkFailBPQ12.Checked;
+            ds.FailBPQ24 = chkFailBPQ24.Checked;
+            ds.WarnBPQ12 = chkWarnBPQ12.Checked;
+            ds.WarnBPQ24 = chkWarnBPQ24.Checked;
+            // Item i of the list is lag i+1.
+            ds.FailACF = new int[clbFailAcf.CheckedIndices.Count];
+            for(int i=0; i<ds.FailACF.Length; i++)
+                ds.FailACF[i] = clbFailAcf.CheckedIndices[i]+1;
+            ds.WarnACF = new int[clbWarnAcf.CheckedIndices.Count];
+            for(int i=0; i<ds.WarnACF.Length; i++)
+                ds.WarnACF[i] = clbWarnAcf.CheckedIndices[i]+1;
+
+            ds.FailOut = chkFailOut.Checked ? (int)nudFailOut.Value : 100;
+            ds.FailAutoOut = chkFailAutoOut.Checked ? (int)nudFailAutoOut.Value : 100;
+            ds.WarnOut = chkWarnOut.Checked ? (int)nudWarnOut.Value : 100;
+            ds.WarnAutoOut = chkWarnAutoOut.Checked ? (int)nudWarnAutoOut.Value : 100;
+            ds.FailSFSpan = chkFailSSpanSF.Checked ? (int)nudFailSSpanSF.Value : 100;
+            ds.FailMMSpan = chkFailSSpanMM.Checked ? (int)nudFailSSpanMM.Value : 100;
+            ds.WarnSFSpan = chkWarnSSpanSF.Checked ? (int)nudWarnSSpanSf.Value : 100;
+            ds.WarnMMSpan = chkWarnSSpanMM.Checked ? (int)nudWarnSSpanMM.Value : 100;
+
+            CheckBox[] checkBoxes = {chkFailM1,chkFailM2,chkFailM3,chkFailM4,chkFailM5,chkFailM6,chkFailM7,chkFailM8,chkFailM9,chkFailM10,chkFailM11,
+                                        chkWarnM1,chkWarnM2,chkWarnM3,chkWarnM4,chkWarnM5,chkWarnM6,chkWarnM7,chkWarnM8,chkWarnM9,chkWarnM10,chkWarnM11};
+            NumericUpDown[] nudValues = {nudFailM1,nudFailM2,nudFailM3,nudFailM4,nudFailM5,nudFailM6,nudFailM7,nudFailM8,nudFailM9,nudFailM10,nudFailM11,
+                                            nudWarnM1,nudWarnM2,nudWarnM3,nudWarnM4,nudWarnM5,nudWarnM6,nudWarnM7,nudWarnM8,nudWarnM9,nudWarnM10,nudWarnM11};
+            for(int i=0; i<11; i++) {
+                ds.FailM[i] = checkBoxes[i].Checked ? (double)nudValues[i].Value : 3;
+                ds.WarnM[i] = checkBoxes[i+11].Checked ? (double)nudValues[i+11].Value : 3;
+            }
+            ds.FailQ[0] = chkFailQ1.Checked ? (double)nudFailQ1.Value : 3;
+            ds.FailQ[1] = chkFailQ2.Checked ? (double)nudFailQ2.Value : 3;
+            ds.WarnQ[0] = chkWarnQ1.Checked ? (double)nudWarnQ1.Value : 3;
+            ds.WarnQ[1] = chkWarnQ2.Checked ? (double)nudWarnQ2.Value : 3;
+
+            ds.FailSeatsDecomp = chkFailSeatsDecomp.Checked;
+            ds.WarnSeatsDecomp = chkWarnSeatsDecomp.Checked;
+            ds.FailSeatsModelChange = chkFailSeatsModelChange.Checked;
+            ds.WarnSeatsModelChange = chkWarnSeatsModelChange.Checked;
+
+            this.DialogResult = DialogResult.OK;
+            this.Close();
+        }
 
         /// <summary>
         /// Cancel event handler.
