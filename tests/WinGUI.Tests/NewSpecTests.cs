@@ -6,6 +6,9 @@ using System.Xml.Serialization;
 using Seldalia.JALROLIO.WinX12.WinGUI.Controls;
 using Xunit;
 
+// Mono's Windows Forms crashes when test classes make forms on several threads at once.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
 {
     public class NewSpecTests
