@@ -24,6 +24,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             InitializeComponent();
             lblMessage.Text = "Please wait while the run writes:\n"
                 + String.Join("\n", (string[])alPossibleOutputFiles.ToArray(typeof(string)));
+            // The run thread closes this dialog through Invoke, which it can do only once the
+            // handle exists, even when the run ends before the dialog is shown.
+            CreateHandle();
         }
 
         public FrmProgress(string pFile, DateTime pAfter)
