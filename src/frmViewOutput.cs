@@ -54,12 +54,12 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             lbEntries.Visible = true;
             for (int i = 0; i < filesOut.Count; i++)
             {
-                string sEntry = dirsOut[i].ToString() + filesOut[i].ToString();
-                alEntryFiles.Add(sEntry);
-                FileInfo fiOut = new FileInfo(sEntry + ".out");
+                string sEntry = filesIn[i].ToString() + " -> " + filesOut[i].ToString();
+                alEntryFiles.Add(dirsOut[i].ToString() + filesOut[i].ToString());
+                FileInfo fiOut = new FileInfo(alEntryFiles[i] + ".out");
                 if (!fiOut.Exists || fiOut.LastWriteTime <= runTime)
                     sEntry = sEntry + " (no new output)";
-                lbEntries.Items.Add(filesIn[i].ToString() + " -> " + sEntry);
+                lbEntries.Items.Add(sEntry);
             }
             if (lbEntries.Items.Count > 0)
                 lbEntries.SelectedIndex = 0;
