@@ -695,9 +695,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             tbxGraphicsPath.Text = wcs.GraphicsPath;
             Assembly oAssembly = Assembly.GetExecutingAssembly();
             this.sAssemblyPath = oAssembly.Location;
-            // The folder of the running assembly, with a trailing backslash. For
+            // The folder of the running assembly, with a trailing separator. For
             // "C:\App\WinX13.exe" this is "C:\App\".
-            this.sAssemblyPath = this.sAssemblyPath.Substring(0, this.sAssemblyPath.LastIndexOf("\\") + 1);
+            this.sAssemblyPath = Path.GetDirectoryName(this.sAssemblyPath) + Path.DirectorySeparatorChar;
             this.sJAVAGraphingProgramDirectory = sAssemblyPath + "JavaGraphics\\";
             try
             {

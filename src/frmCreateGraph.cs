@@ -410,7 +410,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 						string fName;
 						foreach (System.IO.FileInfo file in files)
 						{
-							fName = file.ToString();
+							fName = file.Name;
 							fName = fName.Substring(0, fName.LastIndexOf("."));
 							lstGMT.Items.Add(fName);
 						}

@@ -1404,7 +1404,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 					// JavaGraphics must sit beside this assembly's file. Without it, Java graphs
 					// are turned off.
 					string file = System.Reflection.Assembly.GetExecutingAssembly().Location;
-					string sPath = file.Substring(0, file.LastIndexOf(@"\")) + @"\JavaGraphics\";
+					string sPath = Path.GetDirectoryName(file) + @"\JavaGraphics\";
 					DirectoryInfo dirInfo = new DirectoryInfo(sPath);
 					if (!dirInfo.Exists)
 					{

@@ -23,12 +23,12 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Business
         public Graphs(string pInstallPath, string pJavaCommandPath)
         {
             sJavaPath = pInstallPath;
-            // An empty path runs "java" found through the search path. Any other path is quoted to
-            // allow spaces. A null value throws here.
+            // An empty path runs "java" found through the search path. Any other path is used as
+            // it is; Process needs no quotes around it. A null value throws here.
             if (pJavaCommandPath.Equals(""))
                 sJavaCommandPath = "java";
             else
-                sJavaCommandPath = "\"" + pJavaCommandPath + "\"";
+                sJavaCommandPath = pJavaCommandPath;
         }
 
         /// <summary>
