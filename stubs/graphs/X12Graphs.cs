@@ -115,7 +115,7 @@ static class X12Graphs
                     if (pts.Count > 1)
                         g.DrawLines(pen, pts.ToArray());
                 using (var brush = new SolidBrush(Colors[k % Colors.Length]))
-                    g.DrawString(labels[k], font, brush, L + 10 + 150 * k, H - 18);
+                    g.DrawString(labels[k], font, brush, L + 10 + 190 * k, H - 18);
             }
             bmp.Save(png, ImageFormat.Png);
         }
