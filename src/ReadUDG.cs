@@ -17,7 +17,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 			if(fiUDG.Exists == true)
 			{
 				//Add the file name
-				pFileName = pFileName.Substring(pFileName.LastIndexOf("\\") + 1);
+				pFileName = Path.GetFileName(pFileName);
 				pFileName = pFileName.Substring(0, pFileName.LastIndexOf("."));
 				Add("filename", pFileName);
 

@@ -231,7 +231,11 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             {
                 try
                 {
+                    // Rows bound from the table do not raise RowsAdded on every platform, so the
+                    // new rows are checked here as well.
+                    int n = dataGridView1.Rows.Count;
                     createDiagnosticsRow(sUDGName, sLogName);
+                    for (; ds.ShowWarnings && n < dataGridView1.Rows.Count; n++) CheckRow(n);
                 }
                 catch (Exception ex)
                 {
