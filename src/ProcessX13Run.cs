@@ -382,13 +382,13 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             // an unclosed quote after -d and the spec path. sQuotedSpecName supplies only the
             // closing quote, giving -i "dtaspec" -d "C:\dir\myname".
             runX12p1 = sOptions + sQuotedSpecName + " " + sMoreOptions;
-            runX12p2 = x13run.SpecPath;
+            runX12p2 = x13run.SpecPath.TrimEnd('\\');
             // The engine runs on its own thread so the UI thread stays free to show and paint the
             // progress dialog, which blocks in ShowDialog.
+            newform = new FrmProgress(alPossibleOutputFiles);
             threadX12A = new Thread(new ThreadStart(RunX12Arima));
             threadX12A.Start();
 
-            newform = new FrmProgress(alPossibleOutputFiles);
             newform.Owner = runFrom;
             // The dialog normally closes when RunX12Arima finishes. Cancel returns here while the
             // thread may still be running, and Thread.Abort on .NET Framework raises
