@@ -1,0 +1,155 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
+{
+    public class DiagnosticsTests
+    {
+        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        static T Get<T>(object o, string field)
+        {
+            return (T)o.GetType().GetField(field, Any).GetValue(o);
+        }
+
+        static void Click(object o, string handler)
+        {
+            o.GetType().GetMethod(handler, Any).Invoke(o, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>A spreadsheet on a fresh folder, shown, holding the row of one monthly run.</summary>
+        static frmDiagSpreadsheet Row(string dir, string m1)
+        {
+            string udg = Path.Combine(dir, "gdp.udg");
+            File.WriteAllText(udg, "freq: 12\nsrsnam: gdp\nspan: 2001.1 2010.12\nsamode: multiplicative seasonal adjustment\n"
+                + "transform: log\nd11.f:  2.10  0.50\nf3.m01: " + m1 + "\n");
+            frmDiagSpreadsheet f = new frmDiagSpreadsheet("", dir);
+            f.Show();
+            f.ProcessNewUDG(udg, Path.Combine(dir, "gdp.spc"));
+            Application.DoEvents();
+            return f;
+        }
+
+        static DataGridViewCell Cell(frmDiagSpreadsheet f, int grid, string header)
+        {
+            DataGridView g = Get<DataGridView[]>(f, "dgv")[grid];
+            foreach (DataGridViewColumn c in g.Columns)
+                if (c.HeaderText == header) return g.Rows[0].Cells[c.Index];
+            return null;
+        }
+
+        /// <summary>Runs act on the next modal dialog once it is open.</summary>
+        static void OnDialog(Action<Form> act)
+        {
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form d in Application.OpenForms)
+                    if (d.Modal) { t.Stop(); act(d); return; }
+            };
+            t.Start();
+        }
+
+        /// <summary>Types path as the file name of the next file dialog and accepts it.</summary>
+        static void ChooseFile(string path)
+        {
+            OnDialog(d =>
+            {
+                foreach (Control c in All(d))
+                    if (c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown) c.Text = path;
+                ((Button)d.AcceptButton).PerformClick();
+            });
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> All(Control p)
+        {
+            foreach (Control c in p.Controls)
+            {
+                yield return c;
+                foreach (Control k in All(c)) yield return k;
+            }
+        }
+
+        [Fact]
+        public void ProcessNewUDGShowsTheRunOnAllSixGridsAndStylesFailuresAndWarnings()
+        {
+            frmDiagSpreadsheet f = Row(TestFolder.Make(), "3.50");
+
+            Assert.All(Get<DataGridView[]>(f, "dgv"), g => Assert.Single(g.Rows));
+            Assert.Equal("gdp", Cell(f, 0, "Series Name").Value);
+            Assert.Equal("gdp", Cell(f, 0, "Filename").Value);
+            Assert.Equal("12", Cell(f, 0, "Period").Value.ToString());
+            Assert.Equal("multiplicative", Cell(f, 0, "Mode").Value);
+            Assert.Equal("log", Cell(f, 0, "Transform").Value);
+            Assert.Equal("0.005", Cell(f, 3, "D11F").Value);
+            // M1 3.50 is past the default fail threshold 3, D11F 0.005 under the warning level 0.01.
+            Assert.Same(Get<DataGridViewCellStyle>(f, "failCellStyle"), Cell(f, 3, "M1").Style);
+            Assert.Same(Get<DataGridViewCellStyle>(f, "warnCellStyle"), Cell(f, 3, "D11F").Style);
+            Assert.Same(Get<DataGridViewCellStyle>(f, "failRowStyle"), Cell(f, 5, "Rev Span").OwningRow.DefaultCellStyle);
+        }
+
+        [Fact]
+        public void ThresholdsChangedInTheFailuresDialogRestyleTheRowAndAreSaved()
+        {
+            string dir = TestFolder.Make();
+            frmDiagSpreadsheet f = Row(dir, "2.00");
+            Assert.Same(Get<DataGridViewCellStyle>(f, "warnRowStyle"), Cell(f, 0, "Period").OwningRow.DefaultCellStyle);
+
+            OnDialog(d =>
+            {
+                Get<CheckBox>(d, "chkFailM1").Checked = true;
+                Get<NumericUpDown>(d, "nudFailM1").Value = 1.5m;
+                Get<Button>(d, "btnOkay").PerformClick();
+            });
+            Click(f, "failureWarningThreshholdsToolStripMenuItem_Click");
+
+            Assert.Same(Get<DataGridViewCellStyle>(f, "failCellStyle"), Cell(f, 3, "M1").Style);
+            Assert.Same(Get<DataGridViewCellStyle>(f, "failRowStyle"), Cell(f, 0, "Period").OwningRow.DefaultCellStyle);
+            Assert.Equal(1.5, Get<DiagnosticSettings>(new frmDiagSpreadsheet("", dir), "ds").FailM[0]);
+        }
+
+        [Fact]
+        public void HtmlAndXmlExportsHoldTheRowAndTheXmlReadsBack()
+        {
+            string dir = TestFolder.Make();
+            frmDiagSpreadsheet f = Row(dir, "3.50");
+            string html = Path.Combine(dir, "t.html"), plain = Path.Combine(dir, "p.html"), xml = Path.Combine(dir, "t.xml");
+
+            ChooseFile(html);
+            Click(f, "saveTableToolStripMenuItem_Click");
+            ChooseFile(plain);
+            Click(f, "toolStripMenuItem1_Click");
+            ChooseFile(xml);
+            Click(f, "tsmi_WriteToXml_Click");
+            Click(f, "deleteAllRowsToolStripMenuItem_Click");
+            Assert.Empty(Get<DataGridView[]>(f, "dgv")[0].Rows);
+            ChooseFile(xml);
+            Click(f, "tsmi_ReadInXml_Click");
+
+            Assert.Contains("<TR class=\"fail\"><TD>gdp</TD>", File.ReadAllText(html));
+            Assert.Contains("<TD class=\"cfail\">3.50</TD>", File.ReadAllText(html));
+            Assert.Contains("<TR><TD>gdp</TD>", File.ReadAllText(plain));
+            Assert.Equal("multiplicative", Cell(f, 0, "Mode").Value);
+        }
+
+        [Fact]
+        public void ADataMetafileShowsTheRowsOfItsSeries()
+        {
+            string dir = TestFolder.Make();
+            frmDiagSpreadsheet f = Row(dir, "2.00");
+            Click(f, "deleteAllRowsToolStripMenuItem_Click");
+            File.WriteAllText(Path.Combine(dir, "all.dta"), "gdp.dat\n");
+            FrmUdgList l = new FrmUdgList(f, dir);
+            l.Show();
+
+            Get<ComboBox>(l, "cbxExtension").SelectedIndex = 1;
+            Get<ListBox>(l, "lbxFiles").SelectedIndex = 0;
+            Get<Button>(l, "btnOK").PerformClick();
+
+            Assert.Equal("gdp", Cell(f, 0, "Series Name").Value);
+        }
+    }
+}
