@@ -19,7 +19,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
         /// <summary>
         /// X12 FILTER.
         /// </summary>
-        private const string X12FILTER = "*.SPC, *.MTA, *.DTA";
+        private const string X12FILTER = "*.spc, *.mta, *.dta";
         /// <summary>
         /// WinX13 CONFIG SETTINGS
         /// </summary>
@@ -597,7 +597,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             // InstallPath gets its trailing backslash only when settings were valid. Otherwise
             // UpdateSettings has already rebuilt it from the chosen file, and that value ends in a
             // backslash.
-            if ((bSettingsNeeded == false) && (!wcs.InstallPath.EndsWith("\\")))
+            if ((bSettingsNeeded == false) && (!wcs.InstallPath.EndsWith("" + Path.DirectorySeparatorChar)))
             {
                 wcs.InstallPath = wcs.InstallPath + "\\";
             }
@@ -1695,7 +1695,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 wcs.InstallPath = FrmSettings.X12Executable;
                 // Splits the chosen executable path. For "C:\x13\X13AS.EXE", Executable becomes
                 // "x13as" and InstallPath "C:\x13\".
-                wcs.Executable = wcs.InstallPath.Substring(wcs.InstallPath.LastIndexOf("\\") + 1);
+                wcs.Executable = Path.GetFileName(wcs.InstallPath);
                 // Replace removes every copy of the file name in the path, not only the last.
                 wcs.InstallPath = wcs.InstallPath.Replace(wcs.Executable, "");
                 // ToLower happens before removing ".exe", so an upper-case extension is also
@@ -1830,8 +1830,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                             }
                             iFolderCount = f.Length;
                         }
-                        // The filter is a comma-separated list of patterns, for example "*.SPC,
-                        // *.MTA, *.DTA". GetFiles trims each one.
+                        // The filter is a comma-separated list of patterns, for example "*.spc,
+                        // *.mta, *.dta". GetFiles trims each one.
                         string[] pSpecFiles = GetFiles(oCurrPath, GetInputFilter().Split(new char[] { ',' }));
                         if (pSpecFiles.Length != 0)
                         {
