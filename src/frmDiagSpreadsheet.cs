@@ -66,6 +66,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             showWarningsToolStripMenuItem.Checked = ds.ShowWarnings;
             failCellStyle.Font = ds.FailCellFont;
             warnCellStyle.Font = ds.WarnCellFont;
+            // The grids get this style; it starts from the designer's colours, which Mono does not fill in.
+            regCellStyle.ApplyStyle(dataGridView1.DefaultCellStyle);
             regCellStyle.Font = ds.RegCellFont;
             failRowStyle.ForeColor = ColorTranslator.FromHtml(ds.FailRowForeColor);
             failRowStyle.BackColor = ColorTranslator.FromHtml(ds.FailRowBackColor);
