@@ -1959,10 +1959,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                                 oFI = oCurrPath.GetFiles(sFilenames[i]);
                                 for (int j = 0; j < oFI.Length; j++)
                                 {
-                                    // Here FileInfo objects are added, while case 0 adds names.
-                                    // The list shows FileInfo.ToString(), and the view handlers
-                                    // read the list's Text.
-                                    lstOutputFiles.Items.Add(oFI[j]);
+                                    // Names are added, as in case 0, since the view handlers
+                                    // read the list's Text as a bare name.
+                                    lstOutputFiles.Items.Add(oFI[j].Name);
                                 }
                             }
                         }
