@@ -4052,7 +4052,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             // Moves up one level and keeps a trailing backslash. For "C:\data\x\" this gives
             // "C:\data\". "C:\" becomes "C:" trimmed, then "C:" has no backslash, so nothing
             // changes.
-            string sPath = tbxInputDirectory.Text.Trim().TrimEnd('\\');
+            string sPath = tbxInputDirectory.Text.Trim().Replace('/', '\\').TrimEnd('\\');
             if (sPath.IndexOf("\\") > -1)
             {
                 string sPath2 = sPath.Substring(0, sPath.LastIndexOf("\\") + 1);
