@@ -698,7 +698,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             // The folder of the running assembly, with a trailing separator. For
             // "C:\App\WinX13.exe" this is "C:\App\".
             this.sAssemblyPath = Path.GetDirectoryName(this.sAssemblyPath) + Path.DirectorySeparatorChar;
-            this.sJAVAGraphingProgramDirectory = sAssemblyPath + "JavaGraphics\\";
+            this.sJAVAGraphingProgramDirectory = sAssemblyPath + "JavaGraphics" + Path.DirectorySeparatorChar;
             try
             {
                 if (!(new DirectoryInfo(this.sJAVAGraphingProgramDirectory).Exists))
