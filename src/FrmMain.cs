@@ -2287,7 +2287,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     // blank line are never read.
                     while ((sLine != null) && (sLine != ""))
                     {
-                        sLine = sLine.Trim();
+                        sLine = sLine.Trim().Replace('/', '\\');
                         // Format 1: a single token with no space, quoted or not. It names one file
                         // that is both input and output, in the same directory.
                         if (sLine.IndexOf(" ") == -1)
