@@ -1103,7 +1103,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 			else
 			{
 				string file = System.Reflection.Assembly.GetExecutingAssembly().Location;
-				string sPath = file.Substring(0, file.LastIndexOf(@"\")) + @"\x13as\";
+				string sPath = Path.GetDirectoryName(file) + @"\x13as\";
 				try
 				{
 					DirectoryInfo dirInfo = new DirectoryInfo(sPath);
