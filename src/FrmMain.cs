@@ -19,7 +19,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
         /// <summary>
         /// X12 FILTER.
         /// </summary>
-        private const string X12FILTER = "*.SPC, *.MTA, *.DTA";
+        private const string X12FILTER = "*.spc, *.mta, *.dta";
         /// <summary>
         /// WinX13 CONFIG SETTINGS
         /// </summary>
@@ -597,7 +597,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             // InstallPath gets its trailing backslash only when settings were valid. Otherwise
             // UpdateSettings has already rebuilt it from the chosen file, and that value ends in a
             // backslash.
-            if ((bSettingsNeeded == false) && (!wcs.InstallPath.EndsWith("\\")))
+            if ((bSettingsNeeded == false) && (!wcs.InstallPath.EndsWith("" + Path.DirectorySeparatorChar)))
             {
                 wcs.InstallPath = wcs.InstallPath + "\\";
             }
@@ -698,7 +698,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             // The folder of the running assembly, with a trailing separator. For
             // "C:\App\WinX13.exe" this is "C:\App\".
             this.sAssemblyPath = Path.GetDirectoryName(this.sAssemblyPath) + Path.DirectorySeparatorChar;
-            this.sJAVAGraphingProgramDirectory = sAssemblyPath + "JavaGraphics\\";
+            this.sJAVAGraphingProgramDirectory = sAssemblyPath + "JavaGraphics" + Path.DirectorySeparatorChar;
             try
             {
                 if (!(new DirectoryInfo(this.sJAVAGraphingProgramDirectory).Exists))
@@ -1695,7 +1695,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 wcs.InstallPath = FrmSettings.X12Executable;
                 // Splits the chosen executable path. For "C:\x13\X13AS.EXE", Executable becomes
                 // "x13as" and InstallPath "C:\x13\".
-                wcs.Executable = wcs.InstallPath.Substring(wcs.InstallPath.LastIndexOf("\\") + 1);
+                wcs.Executable = Path.GetFileName(wcs.InstallPath);
                 // Replace removes every copy of the file name in the path, not only the last.
                 wcs.InstallPath = wcs.InstallPath.Replace(wcs.Executable, "");
                 // ToLower happens before removing ".exe", so an upper-case extension is also
@@ -1830,8 +1830,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                             }
                             iFolderCount = f.Length;
                         }
-                        // The filter is a comma-separated list of patterns, for example "*.SPC,
-                        // *.MTA, *.DTA". GetFiles trims each one.
+                        // The filter is a comma-separated list of patterns, for example "*.spc,
+                        // *.mta, *.dta". GetFiles trims each one.
                         string[] pSpecFiles = GetFiles(oCurrPath, GetInputFilter().Split(new char[] { ',' }));
                         if (pSpecFiles.Length != 0)
                         {
@@ -1959,10 +1959,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                                 oFI = oCurrPath.GetFiles(sFilenames[i]);
                                 for (int j = 0; j < oFI.Length; j++)
                                 {
-                                    // Here FileInfo objects are added, while case 0 adds names.
-                                    // The list shows FileInfo.ToString(), and the view handlers
-                                    // read the list's Text.
-                                    lstOutputFiles.Items.Add(oFI[j]);
+                                    // Names are added, as in case 0, since the view handlers
+                                    // read the list's Text as a bare name.
+                                    lstOutputFiles.Items.Add(oFI[j].Name);
                                 }
                             }
                         }
@@ -2288,7 +2287,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     // blank line are never read.
                     while ((sLine != null) && (sLine != ""))
                     {
-                        sLine = sLine.Trim();
+                        sLine = sLine.Trim().Replace('/', '\\');
                         // Format 1: a single token with no space, quoted or not. It names one file
                         // that is both input and output, in the same directory.
                         if (sLine.IndexOf(" ") == -1)
@@ -4053,7 +4052,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             // Moves up one level and keeps a trailing backslash. For "C:\data\x\" this gives
             // "C:\data\". "C:\" becomes "C:" trimmed, then "C:" has no backslash, so nothing
             // changes.
-            string sPath = tbxInputDirectory.Text.Trim().TrimEnd('\\');
+            string sPath = tbxInputDirectory.Text.Trim().Replace('/', '\\').TrimEnd('\\');
             if (sPath.IndexOf("\\") > -1)
             {
                 string sPath2 = sPath.Substring(0, sPath.LastIndexOf("\\") + 1);
