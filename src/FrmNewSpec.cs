@@ -2001,7 +2001,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 				// a udg file of the same name
 				string x13Args = ( q + this.sSpec +
 					q + " -s -o " + q + this.sAssemblyPath + "log\\" + this.sSpec + q );
-				x13.StartProcess( x13Args, this.sSpecPath.TrimEnd( '\\' ) );	
+				x13.StartProcess( x13Args, this.sSpecPath );	
 
 				FileInfo outFile = new FileInfo( this.sAssemblyPath +
 					"log\\" + this.sSpec.Trim() + ".udg" );

@@ -382,7 +382,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             // an unclosed quote after -d and the spec path. sQuotedSpecName supplies only the
             // closing quote, giving -i "dtaspec" -d "C:\dir\myname".
             runX12p1 = sOptions + sQuotedSpecName + " " + sMoreOptions;
-            runX12p2 = x13run.SpecPath.TrimEnd('\\');
+            runX12p2 = x13run.SpecPath;
             // The engine runs on its own thread so the UI thread stays free to show and paint the
             // progress dialog, which blocks in ShowDialog.
             newform = new FrmProgress(alPossibleOutputFiles);

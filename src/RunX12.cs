@@ -28,7 +28,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 				p.StartInfo.CreateNoWindow = true;
 				p.StartInfo.RedirectStandardOutput = true;
 				p.StartInfo.RedirectStandardError = true;
-				p.StartInfo.WorkingDirectory = pSpecPath;
+				// Callers pass the folder with a trailing backslash; Mono cannot start a process in
+				// a folder named that way, and Windows needs no trailing backslash.
+				p.StartInfo.WorkingDirectory = pSpecPath.TrimEnd('\\');
 				p.StartInfo.Arguments = pArguments;
 				p.StartInfo.FileName = sWinX12Dir + sWinX12Exe;
 				p.Start();
