@@ -28,18 +28,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 		{
 			InitializeComponent();
 
-			try
-			{
-				DirectoryInfo diTemplates = new DirectoryInfo(configDirectory + "templates");
-				foreach (FileInfo fiTemplate in diTemplates.GetFiles("*.xml"))
-				{
-					lbxTemplates.Items.Add(Path.GetFileNameWithoutExtension(fiTemplate.Name));
-				}
-			}
-			catch (Exception)
-			{
-				// A missing templates folder leaves the list empty.
-			}
+			AddTemplateNames(configDirectory + "templates", lbxTemplates);
 			if (lbxTemplates.Items.Count > 0)
 			{
 				lbxTemplates.SelectedIndex = 0;
@@ -146,6 +135,25 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 
 		}
 		#endregion
+
+		/// <summary>
+		/// Adds each template in the folder to the list, by its file name without ".xml". A
+		/// missing templates folder leaves the list empty.
+		/// </summary>
+		internal static void AddTemplateNames(string sFolder, ListBox lbxTemplates)
+		{
+			try
+			{
+				DirectoryInfo diTemplates = new DirectoryInfo(sFolder);
+				foreach (FileInfo fiTemplate in diTemplates.GetFiles("*.xml"))
+				{
+					lbxTemplates.Items.Add(Path.GetFileNameWithoutExtension(fiTemplate.Name));
+				}
+			}
+			catch (Exception)
+			{
+			}
+		}
 
 		public bool HasTemplates()
 		{

@@ -164,18 +164,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 		private void ListTemplates()
 		{
 			lbxTemplates.Items.Clear();
-			try
-			{
-				DirectoryInfo diTemplates = new DirectoryInfo(sTemplatePath);
-				foreach (FileInfo fiTemplate in diTemplates.GetFiles("*.xml"))
-				{
-					lbxTemplates.Items.Add(Path.GetFileNameWithoutExtension(fiTemplate.Name));
-				}
-			}
-			catch (Exception)
-			{
-				// A missing templates folder leaves the list empty.
-			}
+			FrmSpecTemplates.AddTemplateNames(sTemplatePath, lbxTemplates);
 			btnDelete.Enabled = false;
 			btnRename.Enabled = false;
 			tbxNewName.Text = "";

@@ -439,7 +439,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Controls
 			lblPriorAdjWarning.Visible = bYN;
 		}
 
-		private bool IsX12Date(string sDate)
+		internal static bool IsX12Date(string sDate)
 		{
 			sDate = sDate.Trim();
 			// A date must look like year.period; text with no period is rejected.

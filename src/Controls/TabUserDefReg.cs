@@ -66,8 +66,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Controls
 
 		public string UserRegStart
 		{
-			// A start that does not parse as year.period is sent as "".
-			get { return IsX12Date(tbxUserRegStart.Text.Trim()) ? tbxUserRegStart.Text.Trim() : ""; }
+			// A start that does not parse as year.period is sent as "", as on the prior adjustment file tab.
+			get { return TabPriorAdjFile.IsX12Date(tbxUserRegStart.Text.Trim()) ? tbxUserRegStart.Text.Trim() : ""; }
 		}
 
 		public string UserRegNames
@@ -320,22 +320,6 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Controls
 			lblUserRegStart.Enabled = bStart;
 			tbxUserRegStart.Enabled = bStart;
 			cbxUserRegAICHC.Enabled = cbxUserRegAIC.Enabled && cbxUserRegAIC.Checked;
-		}
-
-		/// <summary>
-		/// Takes "year.period", where the period is a month abbreviation of any case or a number
-		/// from 1 to 12, and the year an integer of at most four characters.
-		/// </summary>
-		private bool IsX12Date(string sDate)
-		{
-			string[] parts = sDate.Split('.');
-			int i;
-			if (parts.Length != 2 || parts[0].Length > 4 || !Int32.TryParse(parts[0], out i) ||
-				parts[0].IndexOf(" ") > -1 || parts[1].IndexOf(" ") > -1)
-				return false;
-			if (parts[1].Length == 3)
-				return "jan feb mar apr may jun jul aug sep oct nov dec".IndexOf(parts[1].ToLower()) % 4 == 0;
-			return parts[1].Length > 0 && parts[1].Length < 3 && Int32.TryParse(parts[1], out i) && i >= 1 && i <= 12;
 		}
 	}
 }
