@@ -122,10 +122,10 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 		{
 			set
 			{
-				// Only values containing a drive colon are kept. Anything else leaves the current
+				// Only rooted paths are kept. Anything else leaves the current
 				// path, possibly empty, in place, and that triggers a fresh search when Java
 				// graphs are chosen.
-				if (value.IndexOf(":") > -1)
+				if (Path.IsPathRooted(value))
 				{
 					sJavaHomePath = value;
 				}
