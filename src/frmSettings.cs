@@ -1439,6 +1439,10 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 							{
 								sGraphingProgram = "JAVA";
 							}
+							else
+							{
+								sGraphingProgram = "NONE";
+							}
 						}
 					}
 				}

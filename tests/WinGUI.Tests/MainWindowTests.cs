@@ -120,9 +120,12 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
             {
                 asked++;
                 w.Controls.Find("tbxX12exe", true)[0].Text = Engine + "x13as.exe";
-                ((ComboBox)w.Controls.Find("cbxGraphs", true)[0]).SelectedIndex = 2;
+                ((ComboBox)w.Controls.Find("cbxGraphs", true)[0]).SelectedIndex = 1;
                 ((Button)w.Controls.Find("btnSave", true)[0]).PerformClick();
             });
+            // Java graphs are chosen, with their folder beside the program's (copied) assembly, and "Locate Java?" is answered No.
+            Directory.CreateDirectory(Path.Combine(Path.GetDirectoryName(typeof(frmSettings).Assembly.Location), "JavaGraphics"));
+            Timer noJava = Answer(w => w.GetType().Name == "MessageBoxForm", w => w.Controls.OfType<Button>().First(b => b.Text == "No").PerformClick());
             FrmMain first = new FrmMain();
             first.Show();
             Field<CheckBox>(first, "cbxGflag").Checked = true;
@@ -133,10 +136,12 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
 
             FrmMain next = new FrmMain();
             settings.Stop();
+            noJava.Stop();
 
             Assert.Equal(1, asked);
             WinX13ConfigSettings wcs = Field<WinX13ConfigSettings>(next, "wcs");
             Assert.Equal(Engine + "x13as", wcs.InstallPath + wcs.Executable);
+            Assert.Equal("NONE", wcs.GraphingProgram);
             Assert.True(Field<CheckBox>(next, "cbxGflag").Checked);
             Assert.False(Field<CheckBox>(next, "chkShowFolders").Checked);
             Assert.Equal("/tmp/out\\", Field<TextBox>(next, "tbxOutDir").Text);
