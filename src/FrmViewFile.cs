@@ -187,6 +187,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 bColorComments = ViewFileInfo.getColorComment();
                 if (bColorComments)
                 {
+                    // Colours set before the text box has its window handle are lost under Mono.
+                    IntPtr hText = rtbViewFile.Handle;
                     //spin through the text coloring each line with # to blue
                     string[] sLines = rtbViewFile.Text.Split('\n');
                     int iCharCount = 0;
@@ -809,7 +811,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 		private void btnComment_Click(object sender, System.EventArgs e)
 		{
 			int iCaretPosition = rtbViewFile.SelectionStart;
-			int iSelectionLength = rtbViewFile.SelectionLength;
+			int iSelectionLength = Math.Min(rtbViewFile.SelectionLength, rtbViewFile.TextLength - iCaretPosition);
 			int reselectStart = -1;
 			if (iSelectionLength == 0)
 			{   // nothing selected: the caret is put back one position further after the comment mark is added
@@ -858,8 +860,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 			{    
 				rtbViewFile.SelectedText = "#";
                 // A lone '#' was inserted at the line start, and the line is now selected up to
-                // its '\n' so it can be coloured.
-                rtbViewFile.Select(iCaretPosition, rtbViewFile.Text.Substring(iCaretPosition).IndexOf("\n"));
+                // its '\n', or to the end of the text on the last line, so it can be coloured.
+                rtbViewFile.Select(iCaretPosition, (rtbViewFile.Text + "\n").Substring(iCaretPosition).IndexOf("\n"));
 			}
 			else   // string s is not empty (selection exists)
 			{
@@ -1194,11 +1196,11 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 				if (btnRun.Visible)
 				{
 					// The spec name is stored without its path or extension, and the path keeps
-					// its trailing backslash. Example: "C:\s\a.spc" gives SpecName "a" and
+					// its trailing separator. Example: "C:\s\a.spc" gives SpecName "a" and
 					// SpecPath "C:\s\".
-					this.x13run.SpecName = sFileName.Substring(sFileName.LastIndexOf("\\") + 1);
+					this.x13run.SpecName = Path.GetFileName(sFileName);
 					this.x13run.SpecName = x13run.SpecName.Substring(0, x13run.SpecName.LastIndexOf("."));
-					this.x13run.SpecPath = sFileName.Substring(0, sFileName.LastIndexOf("\\") + 1);
+					this.x13run.SpecPath = Path.GetDirectoryName(sFileName) + Path.DirectorySeparatorChar;
 				}
                 return;
             }
@@ -1438,8 +1440,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 int iSelectionLength = rtbViewFile.SelectionLength;
                 rtbViewFile.SelectedText = "#";
                 int lineBreak = rtbViewFile.Text.IndexOf("\n", Cursorpos);
-                // The selection runs from the new '#' through the line's '\n'.
-                rtbViewFile.Select(Cursorpos, lineBreak - Cursorpos + 1);
+                // The selection runs from the new '#' through the line's '\n', or to the end of the
+                // text when no '\n' follows.
+                rtbViewFile.Select(Cursorpos, (lineBreak > -1 ? lineBreak + 1 : rtbViewFile.TextLength) - Cursorpos);
                 rtbViewFile.SelectionColor = Color.DeepSkyBlue;
                 rtbViewFile.Select(Cursorpos + 1, 0);
                 // KeyDown has already inserted the '#' itself, so that it could colour the rest of

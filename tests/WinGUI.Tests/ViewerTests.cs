@@ -45,6 +45,26 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
         }
 
         [Fact]
+        public void CommentButtonCommentsTheLastLineAndTheWholeTextWithNoFinalLineBreak()
+        {
+            string spec = Path.Combine(TestFolder.Make(), "gdp.spc");
+            File.WriteAllText(spec, "x11{ mode = mult }\nseats{ }");
+            FrmViewFile view = new FrmViewFile(spec);
+            view.Show();
+            RichTextBox rtb = (RichTextBox)view.Controls["rtbViewFile"];
+            Button comment = (Button)view.Controls["btnComment"];
+
+            rtb.Select(rtb.Text.IndexOf("seats"), 0);
+            comment.PerformClick();
+            Assert.Equal("x11{ mode = mult }\n#seats{ }", rtb.Text);
+
+            rtb.SelectAll();
+            comment.PerformClick();
+            Assert.Equal("#x11{ mode = mult }\n##seats{ }", rtb.Text);
+            view.Dispose();
+        }
+
+        [Fact]
         public void OutputViewerShowsScreenOutputErrorAndLogOnTheirTabs()
         {
             string dir = TestFolder.Make();
