@@ -2158,9 +2158,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 oMF.Owner = this;
                 if (oMF.ShowDialog() == DialogResult.OK)
                 {
-                    // The dialog's name is used, lowercased, as the ID variable for the data run.
+                    // The dialog's name is used, case kept, as the ID variable for the data run.
                     String sIDVariableName = oMF.GetSpecName;
-                    sIDVariableName = sIDVariableName.ToLower();
                     oMF.Close();
                     if (!ParseMetaFile(oX12RunSettings.SpecPath + oX12RunSettings.SpecName + sExtension, true))
                     {

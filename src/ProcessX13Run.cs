@@ -211,9 +211,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             // No opening quote here. The quote opened after -d in sOptions is closed by this one,
             // so the spec path and the spec name form one quoted argument.
             sQuotedSpecName = x13run.SpecName + sQuote;
-            // The .spc extension is stripped before passing the -i argument. Example: "model.spc"
-            // becomes -i "model".
-            sOptions = "-i " + sQuote + DtaSpec.Replace(".spc", "") + sQuote + " -d " + sQuote + x13run.SpecPath;
+            // The .spc extension, in any case, is stripped before passing the -i argument. Example:
+            // "Model.SPC" becomes -i "Model".
+            sOptions = "-i " + sQuote + DtaSpec.Substring(0, DtaSpec.LastIndexOf(".")) + sQuote + " -d " + sQuote + x13run.SpecPath;
             sMoreOptions += x13run.RuntimeFlags;
 
             if (sMoreOptions.IndexOf("-c") > -1)

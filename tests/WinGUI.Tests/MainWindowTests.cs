@@ -112,6 +112,33 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
         }
 
         [Fact]
+        public void DataMetafileRunInAFolderWithCapitalsGivesEachDataFileItsOutputAndDiagnosticsRow()
+        {
+            string dir = Path.Combine(TestFolder.Make(), "Data");
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "Model.spc"), "series{ start = 2001.1 period = 12 }\nx11{ }");
+            foreach (string n in new[] { "a", "b" })
+                File.WriteAllText(Path.Combine(dir, n + ".dat"), string.Join(" ", Enumerable.Range(0, 60).Select(i => 100 + i + 7 * (i % 12))));
+            File.WriteAllText(Path.Combine(dir, "all.dta"), "a.dat\nb.dat\n");
+            FrmMain f = Start(dir, "sd");
+            Field<ListView>(f, "lvInputFiles").Items.Cast<ListViewItem>().First(i => i.Text == "all.dta").Selected = true;
+            Timer spec = Answer(w => w is frmDataMetaFile, w =>
+            {
+                ((ListBox)w.Controls.Find("lbxDataForNewSpec", true)[0]).SelectedItem = "Model.spc";
+                ((Button)w.Controls.Find("btnOK", true)[0]).PerformClick();
+            });
+
+            Field<Button>(f, "btnRunX12").PerformClick();
+            spec.Stop();
+
+            frmDiagSpreadsheet diag = Field<frmDiagSpreadsheet>(f, "oDiag");
+            Assert.Equal(new object[] { "a", "b" }, Field<DataTable>(diag, "dtDiag").Rows.Cast<DataRow>().Select(r => r["Series Name"]));
+            Assert.Contains("No errors found.", File.ReadAllText(Path.Combine(dir, "b.err")));
+            diag.Dispose();
+            f.Dispose();
+        }
+
+        [Fact]
         public void EngineChosenAtFirstStartAndCheckBoxesSavedOnExitAreReadBackAtTheNextStart()
         {
             File.Delete(Config);
