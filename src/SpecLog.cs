@@ -54,8 +54,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     {
                         pSource = e.ToString();
                     }
-                    _logFileNames.Add(pXFile);
                 }
+                _logFileNames.Add(pXFile);
             }
         }
 

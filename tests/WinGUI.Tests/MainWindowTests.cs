@@ -139,6 +139,27 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
         }
 
         [Fact]
+        public void MetafileRunWithAMissingFirstEntryShowsEachRunsRowWithItsOwnSpec()
+        {
+            string dir = TestFolder.Make();
+            foreach (string n in new[] { "gdp", "house" })
+                File.WriteAllText(Path.Combine(dir, n + ".spc"), "series{ start = 2001.1 period = 12 data = ("
+                    + string.Join(" ", Enumerable.Range(0, 60).Select(i => 100 + i + 7 * (i % 12))) + ") }\nx11{ }");
+            File.WriteAllText(Path.Combine(dir, "all.mta"), "missing\ngdp\nhouse\n");
+            FrmMain f = Start(dir, "sd");
+            Field<ListView>(f, "lvInputFiles").Items.Cast<ListViewItem>().First(i => i.Text == "all.mta").Selected = true;
+
+            Field<Button>(f, "btnRunX12").PerformClick();
+
+            frmDiagSpreadsheet diag = Field<frmDiagSpreadsheet>(f, "oDiag");
+            DataRow[] rows = Field<DataTable>(diag, "dtDiag").Rows.Cast<DataRow>().ToArray();
+            Assert.Equal(new object[] { "gdp", "house" }, rows.Select(r => r["Series Name"]));
+            Assert.All(rows, r => Assert.Contains("\\" + r["Series Name"] + "_", (string)r[0]));
+            diag.Dispose();
+            f.Dispose();
+        }
+
+        [Fact]
         public void EngineChosenAtFirstStartAndCheckBoxesSavedOnExitAreReadBackAtTheNextStart()
         {
             File.Delete(Config);
