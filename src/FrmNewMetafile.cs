@@ -490,7 +490,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 						thisFileList = thisDir.GetFiles(sExt);
 						for (int i = 0; i < thisFileList.Length; i++) 
 						{
-							this.lbxSeriesForMetafile.Items.Add(thisFileList[i]); 
+							this.lbxSeriesForMetafile.Items.Add(thisFileList[i].Name); 
 						}
 						// The composite list is refilled only while it is enabled, i.e. while
 						// "Yes" is checked; otherwise rdbCAYes_CheckedChanged fills it when "Yes"
