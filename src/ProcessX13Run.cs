@@ -730,9 +730,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                                     x13run.AssemblyPath + @"log\X12WindowsScreenOutput.out",
                                     x13run.SpecPath + x13run.SpecName + sSpecExt.ToLower(),
                                     alMetaFilesIn, alMetaFilesOut, alMetaDirectoriesOut, theTime);
-                                // This matches any "v" in the options, so -v from PrepareToVerify
-                                // selects the third tab.
-                                if (sMoreOptions.IndexOf("v") > -1)
+                                // -v from PrepareToVerify selects the third tab.
+                                if (sMoreOptions.IndexOf("-v") > -1)
                                     frmView.chooseTabPage(2);
                                 frmView.Show();
                             }
