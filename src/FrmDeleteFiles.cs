@@ -339,15 +339,13 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 						}
 					}
 					
-					// The _err and _log files are shown for confirmation but are not put in
-					// arFilestoDelete, so they are not removed by this loop.
 					if (clbExtensions.CheckedItems.Contains("*.html"))
 					{
 						FileInfo fTest = new FileInfo(diSelDir.FullName + "\\" + sName + "_err.html");
-						if (fTest.Exists) frmCD.addFile(fTest.Name);
+						if (fTest.Exists) { frmCD.addFile(fTest.Name); arFilestoDelete.Add(fTest); }
 						
 						fTest = new FileInfo(diSelDir.FullName + "\\" + sName + "_log.html");
-						if (fTest.Exists) frmCD.addFile(fTest.Name);
+						if (fTest.Exists) { frmCD.addFile(fTest.Name); arFilestoDelete.Add(fTest); }
 					}
 				}
 				
