@@ -211,9 +211,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             // No opening quote here. The quote opened after -d in sOptions is closed by this one,
             // so the spec path and the spec name form one quoted argument.
             sQuotedSpecName = x13run.SpecName + sQuote;
-            // The .spc extension is stripped before passing the -i argument. Example: "model.spc"
-            // becomes -i "model".
-            sOptions = "-i " + sQuote + DtaSpec.Replace(".spc", "") + sQuote + " -d " + sQuote + x13run.SpecPath;
+            // The .spc extension, in any case, is stripped before passing the -i argument. Example:
+            // "Model.SPC" becomes -i "Model".
+            sOptions = "-i " + sQuote + DtaSpec.Substring(0, DtaSpec.LastIndexOf(".")) + sQuote + " -d " + sQuote + x13run.SpecPath;
             sMoreOptions += x13run.RuntimeFlags;
 
             if (sMoreOptions.IndexOf("-c") > -1)
@@ -730,9 +730,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                                     x13run.AssemblyPath + @"log\X12WindowsScreenOutput.out",
                                     x13run.SpecPath + x13run.SpecName + sSpecExt.ToLower(),
                                     alMetaFilesIn, alMetaFilesOut, alMetaDirectoriesOut, theTime);
-                                // This matches any "v" in the options, so -v from PrepareToVerify
-                                // selects the third tab.
-                                if (sMoreOptions.IndexOf("v") > -1)
+                                // -v from PrepareToVerify selects the third tab.
+                                if (sMoreOptions.IndexOf("-v") > -1)
                                     frmView.chooseTabPage(2);
                                 frmView.Show();
                             }
