@@ -52,7 +52,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 
                 DataGridView dgv;
                 dgv = residPeaksDataGridViewTextBoxColumn.DataGridView;
-                if (dgv != null)
+                if (dgv != null && dgv.Columns.Contains(residPeaksDataGridViewTextBoxColumn))
                 {
                     bool failDone = false;
                     for (int j = 0; j < failv_array.Length; j++)
@@ -87,7 +87,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 #region SAPeaks
                 //SA Peaks
                 dgv = sadjPeaksDataGridViewTextBoxColumn.DataGridView;
-                if (dgv != null)
+                if (dgv != null && dgv.Columns.Contains(sadjPeaksDataGridViewTextBoxColumn))
                 {
                     bool failDone = false;
                     for (int j = 0; j < failv_array.Length; j++)
@@ -118,7 +118,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 #region IrrPeaks
                 //Irr Peaks
                 dgv = irrPeaksDataGridViewTextBoxColumn.DataGridView;
-                if (dgv != null)
+                if (dgv != null && dgv.Columns.Contains(irrPeaksDataGridViewTextBoxColumn))
                 {
                     bool failDone = false;
                     for (int j = 0; j < failv_array.Length; j++)
@@ -156,7 +156,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 if (failv > -1 || warnv > -1)
                 {
                     dgv = nonsigSeasonalPeaksDataGridViewTextBoxColumn.DataGridView;
-                    if (dgv != null)
+                    if (dgv != null && dgv.Columns.Contains(nonsigSeasonalPeaksDataGridViewTextBoxColumn))
                     {
                         string checkstring = dgv.Rows[i].Cells["nonsigSeasonalPeaksDataGridViewTextBoxColumn"].Value.ToString();
                         // Each pass drops everything up to and including the next "[" and parses
@@ -194,7 +194,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     // The trading-day column follows the same bracket scan and the same -1 rule as
                     // the seasonal column above.
                     dgv = nonsigTDPeaksDataGridViewTextBoxColumn.DataGridView;
-                    if (dgv != null)
+                    if (dgv != null && dgv.Columns.Contains(nonsigTDPeaksDataGridViewTextBoxColumn))
                     {
                         string checkstring = dgv.Rows[i].Cells["nonsigTDPeaksDataGridViewTextBoxColumn"].Value.ToString();
                         while (checkstring.IndexOf("[") > -1)
@@ -232,7 +232,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 if (failv != 1 || warnv != 1)
                 {
                     dgv = d11fDataGridViewTextBoxColumn.DataGridView;
-                    if (dgv != null)
+                    if (dgv != null && dgv.Columns.Contains(d11fDataGridViewTextBoxColumn))
                     {
                         string checkstring = dgv.Rows[i].Cells["d11fDataGridViewTextBoxColumn"].Value.ToString();
                         // An empty cell means there is no result to test. Any other text must
@@ -261,7 +261,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 if (failv != 1 || warnv != 1)
                 {
                     dgv = d11f3DataGridViewTextBoxColumn.DataGridView;
-                    if (dgv != null)
+                    if (dgv != null && dgv.Columns.Contains(d11f3DataGridViewTextBoxColumn))
                     {
                         string checkstring = dgv.Rows[i].Cells["d11f3DataGridViewTextBoxColumn"].Value.ToString();
                         if (!checkstring.Equals(""))
@@ -290,7 +290,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 if (failv != 1 || warnv != 1)
                 {
                     dgv = qsSadjDataGridViewTextBoxColumn.DataGridView;
-                    if (dgv != null)
+                    if (dgv != null && dgv.Columns.Contains(qsSadjDataGridViewTextBoxColumn))
                     {
                         string checkstring = dgv.Rows[i].Cells["qsSadjDataGridViewTextBoxColumn"].Value.ToString();
                         if (!checkstring.Equals(""))
@@ -314,7 +314,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 if (failv != 1 || warnv != 1)
                 {
                     dgv = qssSadjDataGridViewTextBoxColumn.DataGridView;
-                    if (dgv != null)
+                    if (dgv != null && dgv.Columns.Contains(qssSadjDataGridViewTextBoxColumn))
                     {
                         string checkstring = dgv.Rows[i].Cells["qssSadjDataGridViewTextBoxColumn"].Value.ToString();
                         if (!checkstring.Equals(""))
@@ -338,7 +338,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 if (failv != 1 || warnv != 1)
                 {
                     dgv = qsSadjExtDataGridViewTextBoxColumn.DataGridView;
-                    if (dgv != null)
+                    if (dgv != null && dgv.Columns.Contains(qsSadjExtDataGridViewTextBoxColumn))
                     {
                         string checkstring = dgv.Rows[i].Cells["qsSadjExtDataGridViewTextBoxColumn"].Value.ToString();
                         if (!checkstring.Equals(""))
@@ -362,7 +362,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 if (failv != 1 || warnv != 1)
                 {
                     dgv = qssSadjExtDataGridViewTextBoxColumn.DataGridView;
-                    if (dgv != null)
+                    if (dgv != null && dgv.Columns.Contains(qssSadjExtDataGridViewTextBoxColumn))
                     {
                         string checkstring = dgv.Rows[i].Cells["qssSadjExtDataGridViewTextBoxColumn"].Value.ToString();
                         if (!checkstring.Equals(""))
@@ -386,7 +386,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 if (failv != 1 || warnv != 1)
                 {
                     dgv = qsIrrDataGridViewTextBoxColumn.DataGridView;
-                    if (dgv != null)
+                    if (dgv != null && dgv.Columns.Contains(qsIrrDataGridViewTextBoxColumn))
                     {
                         string checkstring = dgv.Rows[i].Cells["qsIrrDataGridViewTextBoxColumn"].Value.ToString();
                         if (!checkstring.Equals(""))
@@ -410,7 +410,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 if (failv != 1 || warnv != 1)
                 {
                     dgv = qssIrrDataGridViewTextBoxColumn.DataGridView;
-                    if (dgv != null)
+                    if (dgv != null && dgv.Columns.Contains(qssIrrDataGridViewTextBoxColumn))
                     {
                         string checkstring = dgv.Rows[i].Cells["qssIrrDataGridViewTextBoxColumn"].Value.ToString();
                         if (!checkstring.Equals(""))
@@ -434,7 +434,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 if (failv != 1 || warnv != 1)
                 {
                     dgv = qsIrrExtDataGridViewTextBoxColumn.DataGridView;
-                    if (dgv != null)
+                    if (dgv != null && dgv.Columns.Contains(qsIrrExtDataGridViewTextBoxColumn))
                     {
                         string checkstring = dgv.Rows[i].Cells["qsIrrExtDataGridViewTextBoxColumn"].Value.ToString();
                         if (!checkstring.Equals(""))
@@ -458,7 +458,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 if (failv != 1 || warnv != 1)
                 {
                     dgv = qssIrrExtDataGridViewTextBoxColumn.DataGridView;
-                    if (dgv != null)
+                    if (dgv != null && dgv.Columns.Contains(qssIrrExtDataGridViewTextBoxColumn))
                     {
                         string checkstring = dgv.Rows[i].Cells["qssIrrExtDataGridViewTextBoxColumn"].Value.ToString();
                         if (!checkstring.Equals(""))
@@ -502,7 +502,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     dgvs[4] = userDataGridViewTextBoxColumn.DataGridView;
                     for (int j = 0; j < 5; j++)
                     {
-                        if (dgvs[j] != null)
+                        if (dgvs[j] != null && dgvs[j].Columns.Contains(colnames[j]))
                         {
                             string checkstring = dgvs[j].Rows[i].Cells[colnames[j]].Value.ToString();
                             if (!checkstring.Equals(""))
@@ -600,7 +600,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     dgvs[1] = autoOutliersDataGridViewTextBoxColumn.DataGridView;
                     for (int j = 0; j < 2; j++)
                     {
-                        if (dgvs[j] != null)
+                        if (dgvs[j] != null && dgvs[j].Columns.Contains(colnames[j]))
                         {
                             string checkstring = dgvs[j].Rows[i].Cells[colnames[j]].Value.ToString();
                             if (!checkstring.Equals(""))
@@ -649,7 +649,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 // normality fail. The warning test below is skipped when that fail is set.
                 flagfound = false;
                 dgv = normalDataGridViewTextBoxColumn.DataGridView;
-                if (dgv != null)
+                if (dgv != null && dgv.Columns.Contains(normalDataGridViewTextBoxColumn))
                 {
                     if (ds.FailNormal)
                     {
@@ -679,7 +679,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 // and warnfound as they were, so the row colour reflects the worst result across
                 // all sections.
                 dgv = lbqFailDataGridViewTextBoxColumn.DataGridView;
-                if (dgv != null)
+                if (dgv != null && dgv.Columns.Contains(lbqFailDataGridViewTextBoxColumn))
                 {
                     string checkstring = dgv.Rows[i].Cells["lbqFailDataGridViewTextBoxColumn"].Value.ToString().Trim();
                     if (!checkstring.Equals(""))
@@ -705,7 +705,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     }
                 }
                 dgv = sigSeasLbqDataGridViewTextBoxColumn.DataGridView;
-                if (dgv != null)
+                if (dgv != null && dgv.Columns.Contains(sigSeasLbqDataGridViewTextBoxColumn))
                 {
                     string checkstring = dgv.Rows[i].Cells["sigSeasLBQDataGridViewTextBoxColumn"].Value.ToString().Trim();
                     if (!checkstring.Equals(""))
@@ -741,7 +741,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 #region BPQ
                 //BPQ
                 dgv = numBpqDataGridViewTextBoxColumn.DataGridView;
-                if (dgv != null)
+                if (dgv != null && dgv.Columns.Contains(numBpqDataGridViewTextBoxColumn))
                 {
                     string checkstring = dgv.Rows[i].Cells["numBpqDataGridViewTextBoxColumn"].Value.ToString().Trim();
                     if (!checkstring.Equals(""))
@@ -764,9 +764,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     }
                 }
                 dgv = sigSeasBpqDataGridViewTextBoxColumn.DataGridView;
-                if (dgv != null)
+                if (dgv != null && dgv.Columns.Contains(sigSeasBpqDataGridViewTextBoxColumn))
                 {
-                    string checkstring = dataGridView3.Rows[i].Cells["sigSeasBpqDataGridViewTextBoxColumn"].Value.ToString().Trim();
+                    string checkstring = dgv.Rows[i].Cells["sigSeasBpqDataGridViewTextBoxColumn"].Value.ToString().Trim();
                     if (!checkstring.Equals(""))
                     {
                         // This is the same ordered substring test as the LBQ lags: both fail
@@ -797,7 +797,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 
                 #region ACF/PACF
                 dgv = sigACFDataGridViewTextBoxColumn.DataGridView;
-                if (dgv != null)
+                if (dgv != null && dgv.Columns.Contains(sigACFDataGridViewTextBoxColumn))
                 {
                     // The trimmed cell text is empty when there are no significant lags, and the
                     // check is then skipped.
@@ -870,7 +870,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 
                 #region PACF
                 dgv = sigPacfDataGridViewTextBoxColumn.DataGridView;
-                if (dgv != null)
+                if (dgv != null && dgv.Columns.Contains(sigPacfDataGridViewTextBoxColumn))
                 {
                     string checkstring = dgv.Rows[i].Cells["sigPacfDataGridViewTextBoxColumn"].Value.ToString().Trim();
                     if (!checkstring.Equals(""))
@@ -931,7 +931,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 #region Outliers
                 //Outliers
                 dgv = outliersDataGridViewTextBoxColumn.DataGridView;
-                if (dgv != null)
+                if (dgv != null && dgv.Columns.Contains(outliersDataGridViewTextBoxColumn))
                 {
                     string checkstring = dgv.Rows[i].Cells["outliersDataGridViewTextBoxColumn"].Value.ToString().Trim();
                     if (!checkstring.Equals(""))
@@ -954,7 +954,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 }
                 //Auto
                 dgv = autoDataGridViewTextBoxColumn.DataGridView;
-                if (dgv != null)
+                if (dgv != null && dgv.Columns.Contains(autoDataGridViewTextBoxColumn))
                 {
                     string checkstring = dgv.Rows[i].Cells["autoDataGridViewTextBoxColumn"].Value.ToString().Trim();
                     if (!checkstring.Equals(""))
@@ -977,7 +977,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 #region Spectral
                 //SF
                 dgv = sFDataGridViewTextBoxColumn.DataGridView;
-                if (dgv != null)
+                if (dgv != null && dgv.Columns.Contains(sFDataGridViewTextBoxColumn))
                 {
                     if (dgv.Rows[i].Cells["sFDataGridViewTextBoxColumn"].Value.ToString().Trim().Length > 0)
                     {
@@ -1000,7 +1000,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 }
                 //SA
                 dgv = sADataGridViewTextBoxColumn.DataGridView;
-                if (dgv != null)
+                if (dgv != null && dgv.Columns.Contains(sADataGridViewTextBoxColumn))
                 {
                     if (dgv.Rows[i].Cells["sADataGridViewTextBoxColumn"].Value.ToString().Trim().Length > 0)
                     {
@@ -1022,7 +1022,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 }
                 //MM
                 dgv = mMDataGridViewTextBoxColumn.DataGridView;
-                if (dgv != null)
+                if (dgv != null && dgv.Columns.Contains(mMDataGridViewTextBoxColumn))
                 {
                     if (dgv.Rows[i].Cells["mMDataGridViewTextBoxColumn"].Value.ToString().Trim().Length > 0)
                     {
@@ -1073,7 +1073,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 
                 for (int sz = 0; sz < 11; sz++)
                 {
-                    if (dgvm[sz] != null)
+                    if (dgvm[sz] != null && dgvm[sz].Columns.Contains(stestcol[sz]))
                     {
                         string sval = dgvm[sz].Rows[i].Cells[stestcol[sz]].Value.ToString().Trim();
                         if (!sval.Equals(""))
@@ -1097,7 +1097,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 
                 for (int sz = 0; sz < 2; sz++)
                 {
-                    if (dgvm[sz + 11] != null)
+                    if (dgvm[sz + 11] != null && dgvm[sz + 11].Columns.Contains(ttestcol[sz]))
                     {
                         string tval = dgvm[sz + 11].Rows[i].Cells[ttestcol[sz]].Value.ToString().Trim();
                         if (!tval.Equals(""))
@@ -1123,7 +1123,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 #region Seats
                 //Seats Checks
                 dgv = successfulSeatsAdjDataGridviewTextboxColumn.DataGridView;
-                if (dgv != null)
+                if (dgv != null && dgv.Columns.Contains(successfulSeatsAdjDataGridviewTextboxColumn))
                 {
                     // Only the exact text "no" after trimming counts as an unsuccessful
                     // decomposition. The fail setting takes precedence over the warn setting.
@@ -1142,19 +1142,22 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     }
                 }
                 dgv = seatsModelDataGridviewTextBoxColumn.DataGridView;
-                string modelstring = dgv.Rows[i].Cells["seatsModelDataGridviewTextBoxColumn"].Value.ToString().Trim();
-                // Any non-empty text other than the exact "No change" counts as a model change.
-                if (!modelstring.Equals("") && !modelstring.Equals("No change"))
+                if (dgv != null && dgv.Columns.Contains(seatsModelDataGridviewTextBoxColumn))
                 {
-                    if (ds.FailSeatsModelChange)
+                    string modelstring = dgv.Rows[i].Cells["seatsModelDataGridviewTextBoxColumn"].Value.ToString().Trim();
+                    // Any non-empty text other than the exact "No change" counts as a model change.
+                    if (!modelstring.Equals("") && !modelstring.Equals("No change"))
                     {
-                        dgv.Rows[i].Cells["seatsModelDataGridviewTextBoxColumn"].Style = failCellStyle;
-                        failfound = true;
-                    }
-                    else if (ds.WarnSeatsModelChange)
-                    {
-                        dgv.Rows[i].Cells["seatsModelDataGridviewTextBoxColumn"].Style = warnCellStyle;
-                        warnfound = true;
+                        if (ds.FailSeatsModelChange)
+                        {
+                            dgv.Rows[i].Cells["seatsModelDataGridviewTextBoxColumn"].Style = failCellStyle;
+                            failfound = true;
+                        }
+                        else if (ds.WarnSeatsModelChange)
+                        {
+                            dgv.Rows[i].Cells["seatsModelDataGridviewTextBoxColumn"].Style = warnCellStyle;
+                            warnfound = true;
+                        }
                     }
                 }
                 #endregion

@@ -800,8 +800,10 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 				try
 				{
 					// Reads into the same table. Any read failure shows one message, and the grids
-					// keep whatever the table then holds.
+					// keep whatever the table then holds. Rows read into the table do not raise
+					// RowsAdded on every platform, so they are checked here as well.
 					dtDiag.ReadXml(filename);
+					for (int n = 0; ds.ShowWarnings && n < dataGridView1.Rows.Count; n++) CheckRow(n);
 				}
 				catch
 				{

@@ -87,6 +87,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             for (int i = 0; i < 6; i++)
             {
                 dgv[i].DefaultCellStyle = regCellStyle;
+                dgv[i].DataBindingComplete += dgv_DataBindingComplete;
             }
 
             lTableNames.Add("General");
@@ -216,6 +217,13 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     tcDiag.TabPages[i].Text = lTableNames[i];
                 }
             }
+        }
+
+        private void dgv_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            // A grid rebinds its rows when it is first shown or its table is reset, which drops
+            // the row styles set before, so the rows are checked again.
+            for (int n = 0; ds.ShowWarnings && n < dataGridView1.Rows.Count; n++) CheckRow(n);
         }
 
         public void changeFileViewer(string pViewer)

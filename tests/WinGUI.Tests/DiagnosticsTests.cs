@@ -151,5 +151,24 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
 
             Assert.Equal("gdp", Cell(f, 0, "Series Name").Value);
         }
+
+        [Fact]
+        public void ASheetShownAfterTheRunColoursTheRowOnEveryTab()
+        {
+            string dir = TestFolder.Make();
+            // Row writes gdp.udg; this sheet takes the run before it is first shown, as the main window's does.
+            Row(dir, "3.50").Hide();
+            frmDiagSpreadsheet f = new frmDiagSpreadsheet("", dir);
+            f.ProcessNewUDG(Path.Combine(dir, "gdp.udg"), Path.Combine(dir, "gdp.spc"));
+            f.Show();
+            for (int t = 0; t < 6; t++)
+            {
+                Get<TabControl>(f, "tcDiag").SelectedIndex = t;
+                Application.DoEvents();
+            }
+
+            Assert.All(Get<DataGridView[]>(f, "dgv"), g => Assert.Same(Get<DataGridViewCellStyle>(f, "failRowStyle"), g.Rows[0].DefaultCellStyle));
+        }
+
     }
 }
