@@ -318,7 +318,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 
 					//Get number of months for all files to write months in output data files.
 					iMonths = (dtMaxTime.Year)*12 + (dtMaxTime.Month) -
-							  ((dtMinTime.Year)*12 - dtMinTime.Month + 1);
+							  ((dtMinTime.Year)*12 + dtMinTime.Month - 1);
 					string[,] outputdata = new string[iMonths, (alFileNames.Count+2)];
 					outputdata[0,0] = dtMinTime.Year.ToString();
 					outputdata[0,1] = dtMinTime.Month.ToString();
@@ -347,18 +347,13 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 							int iColumn = files + 2;
 							int j = 0;
 							string[,] tmpedval = (string[,])almyvalues[files];
-							// Finds the row where this file's first period appears. The loop stops
-							// once either year or month matches, so a start that shares only its
-							// month with an earlier row lands on that row.
-							while(tmpedval[0,0]!=outputdata[j,0] && tmpedval[0,1]!=outputdata[j,1])
+							// Finds the row where this file's first period appears.
+							while(tmpedval[0,0]!=outputdata[j,0] || Int32.Parse(tmpedval[0,1]).ToString()!=outputdata[j,1])
 							{
 								j++;
 							}
 							int k = 0;
-							// outputdata.Length/3 equals the row count only when there is exactly
-							// one file column. With more columns the bound runs past the rows and
-							// throws when the file's rows continue that far.
-							for(int i1 = j; i1<(outputdata.Length)/3; i1++)
+							for(int i1 = j; i1<iMonths; i1++)
 							{
 								if(tmpedval[k,0]!=null)
 								{
@@ -464,7 +459,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 
 					//Get number of quarters for all files to write quarters in output data files.
 					iMonths = (dtQMaxTime.Year)*4 + (dtQMaxTime.Month) -
-							  ((dtQMinTime.Year)*4 - dtQMinTime.Month + 1);
+							  ((dtQMinTime.Year)*4 + dtQMinTime.Month - 1);
 					string[,] outputdataQ = new string[iMonths, (alQFileNames.Count+2)];
 					outputdataQ[0,0] = dtQMinTime.Year.ToString();
 					outputdataQ[0,1] = dtQMinTime.Month.ToString();
@@ -493,14 +488,12 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 							int iColumn = files + 2;
 							int j = 0;
 							string[,] tmpedval = (string[,])almyqvalues[files];
-							while(tmpedval[0,0]!=outputdataQ[j,0] && tmpedval[0,1]!=outputdataQ[j,1])
+							while(tmpedval[0,0]!=outputdataQ[j,0] || Int32.Parse(tmpedval[0,1]).ToString()!=outputdataQ[j,1])
 							{
 								j++;
 							}
 							int k = 0;
-							// Bound is this file's own row count. Writing starts at row j, so that
-							// row plus the count must fit in outputdataQ.
-							for(int i1 = j; i1<(tmpedval.Length)/3; i1++)
+							for(int i1 = j; i1<iMonths; i1++)
 							{
 								if(tmpedval[k,0]!=null)
 								{

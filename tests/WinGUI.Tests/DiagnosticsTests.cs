@@ -1,6 +1,8 @@
 using System;
+using System.Collections;
 using System.IO;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
 
@@ -170,5 +172,35 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
             Assert.All(Get<DataGridView[]>(f, "dgv"), g => Assert.Same(Get<DataGridViewCellStyle>(f, "failRowStyle"), g.Rows[0].DefaultCellStyle));
         }
 
+        [Fact]
+        public void MetafileHtmlTablesLineUpTheSeriesByDateAndEndAtTheLastDate()
+        {
+            string dir = TestFolder.Make() + Path.DirectorySeparatorChar;
+            // Each value is its own date, so a value in another row's date is shifted.
+            Func<int, int, int, string> a1 = (year, month, n) =>
+            {
+                string t = "date\tOriginal series\r\n------\t----------------------\r\n";
+                for (int i = month - 1; i < month - 1 + n; i++)
+                {
+                    string d = (year + i / 12) + (i % 12 + 1).ToString("00");
+                    t += d + "\t" + d.PadLeft(22) + "\r\n";
+                }
+                return t;
+            };
+            File.WriteAllText(dir + "gdp.a1", a1(2015, 4, 24));
+            File.WriteAllText(dir + "ipi.a1", a1(2016, 3, 12));
+
+            new Output2HTML("all", dir, dir, new ArrayList { "gdp", "ipi" }, DateTime.Now.AddMinutes(-1));
+
+            MatchCollection rows = Regex.Matches(File.ReadAllText(dir + "all_Original.html"), "<TR><TD>(\\d+)</TD><TD>(\\d+)</TD><TD>([^<]*)</TD><TD>([^<]*)</TD></TR>");
+            Assert.Equal(24, rows.Count);
+            Assert.Equal("2017 3", rows[23].Groups[1].Value + " " + rows[23].Groups[2].Value);
+            Assert.Equal("201603", rows[11].Groups[4].Value.Trim());
+            foreach (Match r in rows)
+            {
+                string date = r.Groups[1].Value + r.Groups[2].Value.PadLeft(2, '0');
+                Assert.All(new[] { r.Groups[3].Value.Trim(), r.Groups[4].Value.Trim() }, v => Assert.True(v == "" || v == date, v + " in " + date));
+            }
+        }
     }
 }
