@@ -210,7 +210,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Controls
 				return tbxData.Text.ToString();
 			// With no full path, only the file name is kept. "C:\d\a.dat" gives iPos 5 and
 			// "a.dat", and a bare name is returned as it is.
-			int iPos = tbxData.Text.LastIndexOf("\\")+1;
+			int iPos = tbxData.Text.LastIndexOf(Path.DirectorySeparatorChar)+1;
 			if( iPos>0 )
 			{
 				filename = tbxData.Text.Substring(iPos,tbxData.Text.Length-iPos) ;
@@ -705,7 +705,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Controls
 			// indx1>0 requires a dot after the first character, so a path with no extension leaves
 			// the controls as they were.
 			int indx1 = tbxData.Text.LastIndexOf(".");
-			int indx2 = tbxData.Text.LastIndexOf("\\")+1;
+			int indx2 = tbxData.Text.LastIndexOf(Path.DirectorySeparatorChar)+1;
 			if( indx1>0 )
 			{
 				try

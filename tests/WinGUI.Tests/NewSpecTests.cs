@@ -39,7 +39,6 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
         static string CreateFor(FrmNewSpec f, string data)
         {
             C(f, "tbxData").Text = data;
-            C(f, "tbxSpcName").Text = "gdp";
             Timer error = Answer(w => w.Modal, w => w.Close());
             f.btnCreateSpec_Click(null, EventArgs.Empty);
             error.Stop();
@@ -78,7 +77,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
             string spc = CreateFor(f, data);
 
             Assert.Contains("metadata{ \n    keys = ( \n               'source'\n     ) \n    values = ( \n               'bank'\n", spc);
-            Assert.Contains("series{ \n    file = \"" + data + "\"\n    format = Datevalue\n    period = 12\n}\n", spc);
+            Assert.Contains("series{ \n    file = \"gdp.dat\"\n    format = Datevalue\n    period = 12\n}\n", spc);
             Assert.Contains("transform{ \n    function = auto\n}\n", spc);
             Assert.Contains("    aictest = ( td easter  user)\n    file = \"" + reg + "\"\n    format = free\n    start = 1990.1\n"
                 + "    user = (strike)\n    usertype = (ao)\n", spc);
