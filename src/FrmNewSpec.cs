@@ -2961,6 +2961,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 			// always write plain specs.
 			if (isRegularSpec) 
 			{
+				this.bHardcode = false;
+				this.bHardcodeForecast = false;
 				this.bHardcodeOutlier = tabPriorAdjustment1.GetHardcodeOutlier();
 				// save the log transformation used in the log file for bug tracking
 				if ( !this.bHardcodeTransform && 

@@ -14,6 +14,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
     public class NewSpecTests
     {
         static readonly string[] Hardcodes = { "cbxTransHCAuto", "cbxARIMAModelAutoHC", "cbxRegAICHC", "cbxOutlierTypeHCOutlier" };
+        static readonly string Engine = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/x13as/bin/x13as"));
 
         static Control C(Control parent, string name)
         {
@@ -114,11 +115,30 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
             for (int i = 0; i < 36; i++)
                 data += (1990 + i / 12) + " " + (i % 12 + 1) + " " + (100 + i + i % 12 * 5) + "\n";
             File.WriteAllText(Path.Combine(dir, "gdp.dat"), data);
-            string engine = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/x13as/bin/x13as"));
 
-            string spc = CreateFor(NewSpec(dir, "", engine, 1), Path.Combine(dir, "gdp.dat"));
+            string spc = CreateFor(NewSpec(dir, "", Engine, 1), Path.Combine(dir, "gdp.dat"));
 
             Assert.Contains("transform{ \n    function = log\n}\n", spc);
+        }
+
+        [Fact]
+        public void CreateAfterARejectedOneRunsNoEngineWithHardcodingOff()
+        {
+            string dir = TestFolder.Make();
+            Directory.CreateDirectory(Path.Combine(dir, "log"));
+            string data = Path.Combine(dir, "gdp.dat");
+            File.WriteAllText(data, "1990 1 100\n");
+            FrmNewSpec f = NewSpec(dir, "", Engine, 1);
+            C(f, "tbxData").Text = data;
+            C(f, "tbxSpcName").Text = "";
+            Answer(w => w.Modal, w => w.Close());
+            f.btnCreateSpec_Click(null, EventArgs.Empty);
+            ((CheckBox)C(f, Hardcodes[0])).Checked = false;
+            C(f, "tbxSpcName").Text = "gdp.spc";
+
+            CreateFor(f, data);
+
+            Assert.False(File.Exists(Path.Combine(dir, "log", "gdp.out")));
         }
 
         [Fact]
