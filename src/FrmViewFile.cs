@@ -811,7 +811,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 		private void btnComment_Click(object sender, System.EventArgs e)
 		{
 			int iCaretPosition = rtbViewFile.SelectionStart;
-			int iSelectionLength = Math.Min(rtbViewFile.SelectionLength, rtbViewFile.TextLength - iCaretPosition);
+			int iSelectionLength = rtbViewFile.SelectedText.Length;
 			int reselectStart = -1;
 			if (iSelectionLength == 0)
 			{   // nothing selected: the caret is put back one position further after the comment mark is added
@@ -916,7 +916,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
         private void btnUncomment_Click(object sender, System.EventArgs e)
         {
             int position = rtbViewFile.SelectionStart;
-			int selectionLength = rtbViewFile.SelectionLength;
+			int selectionLength = rtbViewFile.SelectedText.Length;
 				if (rtbViewFile.Text.IndexOf("\n", 0, position) == -1)
 				{
 					rtbViewFile.SelectionStart = 0;
@@ -1590,13 +1590,13 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                         if (temp.IndexOf("\n") == -1)
                         {
                             int selection = rtbViewFile.SelectionStart;
-                            int Length = rtbViewFile.SelectionLength;
+                            int Length = rtbViewFile.SelectedText.Length;
                             int getIndex = rtbViewFile.Text.IndexOf("\n", selection + Length);
                             if (getIndex == -1)
                             {
-                                // With no further line break, the range runs up to the last
-                                // character of the text.
-                                getIndex = rtbViewFile.Text.Length - 1;
+                                // With no further line break, the range runs to the end of
+                                // the text.
+                                getIndex = rtbViewFile.Text.Length;
                             }
                             rtbViewFile.Select(selection + Length, getIndex - selection - Length);
                             rtbViewFile.SelectionColor = Color.Black;
@@ -1634,11 +1634,11 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     if (selectedText.IndexOf("\n") == -1)
                     {
                         int selection = rtbViewFile.SelectionStart;
-                        int Length = rtbViewFile.SelectionLength;
+                        int Length = rtbViewFile.SelectedText.Length;
                         int getIndex = rtbViewFile.Text.IndexOf("\n", selection + Length);
                         if (getIndex == -1)
                         {
-                            getIndex = rtbViewFile.Text.Length - 1;
+                            getIndex = rtbViewFile.Text.Length;
                         }
                         rtbViewFile.Select(selection + Length, getIndex - selection - Length);
                         rtbViewFile.SelectionColor = Color.Black;

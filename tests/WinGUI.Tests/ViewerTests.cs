@@ -45,22 +45,31 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
         }
 
         [Fact]
-        public void CommentButtonCommentsTheLastLineAndTheWholeTextWithNoFinalLineBreak()
+        public void CommentAndUncommentButtonsMarkEachSelectedLineUpToTheEndOfTheText()
         {
             string spec = Path.Combine(TestFolder.Make(), "gdp.spc");
-            File.WriteAllText(spec, "x11{ mode = mult }\nseats{ }");
+            File.WriteAllText(spec, "series{ }\nx11{ mode = mult }\nseats{ }\nspectrum{ }");
             FrmViewFile view = new FrmViewFile(spec);
             view.Show();
             RichTextBox rtb = (RichTextBox)view.Controls["rtbViewFile"];
             Button comment = (Button)view.Controls["btnComment"];
 
-            rtb.Select(rtb.Text.IndexOf("seats"), 0);
+            rtb.Select(rtb.Text.IndexOf("x11"), "x11{ mode = mult }\nseats{ }".Length);
             comment.PerformClick();
-            Assert.Equal("x11{ mode = mult }\n#seats{ }", rtb.Text);
+            Assert.Equal("series{ }\n#x11{ mode = mult }\n#seats{ }\nspectrum{ }", rtb.Text);
+
+            rtb.Select(rtb.Text.IndexOf("spectrum"), 0);
+            comment.PerformClick();
+            Assert.Equal("series{ }\n#x11{ mode = mult }\n#seats{ }\n#spectrum{ }", rtb.Text);
 
             rtb.SelectAll();
             comment.PerformClick();
-            Assert.Equal("#x11{ mode = mult }\n##seats{ }", rtb.Text);
+            Assert.Equal("#series{ }\n##x11{ mode = mult }\n##seats{ }\n##spectrum{ }", rtb.Text);
+
+            int start = rtb.Text.IndexOf("##seats");
+            rtb.Select(start, rtb.TextLength - start);
+            ((Button)view.Controls["btnUncomment"]).PerformClick();
+            Assert.Equal("#series{ }\n##x11{ mode = mult }\n#seats{ }\n#spectrum{ }", rtb.Text);
             view.Dispose();
         }
 
