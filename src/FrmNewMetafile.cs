@@ -498,7 +498,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 						if (this.cbxCompositeAdj.Enabled) 
 						{
 							this.cbxCompositeAdj.Items.Clear();
-							this.cbxCompositeAdj.Items.AddRange(thisFileList);
+							for (int i = 0; i < thisFileList.Length; i++) 
+								this.cbxCompositeAdj.Items.Add(thisFileList[i].Name);
 						}
 					}
 				}
@@ -841,7 +842,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 					FileInfo[] thisFileList;
 					string sExt = "*.spc";
 					thisFileList = thisDir.GetFiles(sExt);
-					this.cbxCompositeAdj.Items.AddRange(thisFileList);
+					for (int i = 0; i < thisFileList.Length; i++) 
+						this.cbxCompositeAdj.Items.Add(thisFileList[i].Name);
 				}
 			} 
 			else 

@@ -54,6 +54,29 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
         }
 
         [Fact]
+        public void MetafileWithACompositeParentWritesTheParentOnceAndLast()
+        {
+            string dir = Folder("exports.spc", "retail.spc", "total.spc");
+            using (Form owner = new Form())
+            {
+                FrmNewMetafile form = new FrmNewMetafile(true, dir, "");
+                form.Owner = owner;
+                form.Show();
+                ((RadioButton)Field(form, "rdbCAYes")).Checked = true;
+                ComboBox parent = (ComboBox)Field(form, "cbxCompositeAdj");
+                Assert.Contains("total.spc", parent.Items.Cast<object>().Select(o => o.ToString()));
+                parent.SelectedItem = "total.spc";
+                ((Button)Field(form, "btnSelectAll")).PerformClick();
+                ((CheckBox)Field(form, "chkPrefix")).Checked = true;
+                ((TextBox)Field(form, "txtPrefix")).Text = "p_";
+                ((TextBox)Field(form, "tbxMetafileName")).Text = "all";
+                ((Button)Field(form, "btnCreateMetafile")).PerformClick();
+            }
+            string[] lines = File.ReadAllLines(Path.Combine(dir, "all.mta"));
+            Assert.Equal(new[] { "exports p_exports", "retail p_retail", "total p_total" }, lines.Take(2).OrderBy(l => l).Concat(lines.Skip(2)));
+        }
+
+        [Fact]
         public void DataMetafileDialogListsTheSpecFilesOfItsFolderAndReturnsTheChosenOne()
         {
             string dir = Folder("a.spc", "b.spc", "c.dta");
