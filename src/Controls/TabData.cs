@@ -706,7 +706,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Controls
 			// the controls as they were.
 			int indx1 = tbxData.Text.LastIndexOf(".");
 			int indx2 = tbxData.Text.LastIndexOf(Path.DirectorySeparatorChar)+1;
-			if( indx1>0 )
+			if( indx1>0 && indx1>=indx2 )
 			{
 				try
 				{
