@@ -430,13 +430,15 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Controls
 		{
 			lblMode.Enabled = bYN;
 			lblPriorAdjFileFormat.Enabled = bYN;
-			// The name or start field always starts disabled; only a format change reopens it for
-			// formats that need it.
+			// The name or start field starts disabled; the current format reopens it when it needs
+			// it and a file is given.
 			lblPriorAdjFileNameStart.Enabled = false;
 			cbxPriorAdjFileFormat.Enabled = bYN;
 			cbxPriorAdjFileMode.Enabled = bYN;
 			tbxPriorAdjFileNameStart.Enabled = false;
 			lblPriorAdjWarning.Visible = bYN;
+			if (bYN)
+				cbxPriorAdjFileFormat_SelectedIndexChanged(this, System.EventArgs.Empty);
 		}
 
 		internal static bool IsX12Date(string sDate)
