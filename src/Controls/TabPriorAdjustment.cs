@@ -134,7 +134,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Controls {
 			}
 			if (cbxRegVariableEaster.Checked && !sPeriod.Equals("1")) {
 				if (!cbxStockSeries.Checked) x+=" easter["+cbRegVariableEasterWindow.Text+"]";
-				else x+=" easterstock["+cbRegVariableEasterWindow.Text+"]";
+				else if (cbxRegVariableEaster.Enabled) x+=" easterstock["+cbRegVariableEasterWindow.Text+"]";
 			}
 
 			if (cbxRegVariableConstant.Checked) x+=" const";
