@@ -70,18 +70,19 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Controls
 				rbSANone.Checked = true;
 
 			//do the x11 filter
-			if (x11filter.ToLower().Equals("msr") & hcmsr)
+			int h = cbxx11Filter.Items[1].ToString().Equals("Hard-code Global MSR") ? 0 : 1;
+			if (x11filter.ToLower().Equals("msr") & hcmsr & h == 0)
 				cbxx11Filter.SelectedIndex = 1;
 			else if (x11filter.ToLower().Equals("msr"))
 				cbxx11Filter.SelectedIndex = 0;
 			else if (x11filter.ToLower().Equals("x11default"))
-				cbxx11Filter.SelectedIndex = 2;
+				cbxx11Filter.SelectedIndex = 2 - h;
 			else if (x11filter.ToLower().Equals("s3x3"))
-				cbxx11Filter.SelectedIndex = 3;
+				cbxx11Filter.SelectedIndex = 3 - h;
 			else if (x11filter.ToLower().Equals("s3x5"))
-				cbxx11Filter.SelectedIndex = 4;
+				cbxx11Filter.SelectedIndex = 4 - h;
 			else if (x11filter.ToLower().Equals("s3x9"))
-				cbxx11Filter.SelectedIndex = 5;
+				cbxx11Filter.SelectedIndex = 5 - h;
 
 			//do the type of aggregate
 			int c = 0;
@@ -154,9 +155,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Controls
 				if (cbxx11Filter.Items[1].ToString().Equals("Hard-code Global MSR"))
 				{
 					cbxx11Filter.Items.Clear();
-					// Without the hard-code entry every later filter moves up one index, so the
-					// fixed indexes set in SetDefaultOptions point at the next filter down in this
-					// layout.
+					// Without the hard-code entry every later filter moves up one index, which
+					// SetDefaultOptions allows for when it picks an index.
 					cbxx11Filter.Items.AddRange(new object[] {"Global MSR", "x11 Default", "3x3", "3x5", "3x9"});
 					cbxx11Filter.SelectedIndex = 0;
 				}//fi
