@@ -134,6 +134,10 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 			}
             
 			g.DrawImageUnscaled(drawArea, bounds);
+			foreBrush.Dispose();
+			backBrush.Dispose();
+			gbmp.Dispose();
+			drawArea.Dispose();
             
 		}
         
@@ -279,7 +283,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 			_mouseCol = hti.Column;
             
 			// we only want to initiate a click-event if our cell is clicked
-			if (_mouseCol == getColumnNumber())
+			if (_mouseCol == getColumnNumber() && hti.Type == DataGrid.HitTestType.Cell)
 			{
 				_isMouseDown = true;
 				_mousePos = hti;
