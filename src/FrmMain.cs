@@ -2323,10 +2323,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                                 {
                                     dataFileIn = sTemp.Substring(sTemp.LastIndexOf("\\") + 1);
                                     dataFileOut = dataFileIn;
-                                    // In this branch the directory is cut before the last
-                                    // backslash, so it has no trailing backslash. The other
-                                    // branches keep it.
-                                    dirDataIn = sTemp.Substring(0, sTemp.LastIndexOf("\\"));
+                                    // The directory keeps its trailing backslash, as in the
+                                    // other branches.
+                                    dirDataIn = sTemp.Substring(0, sTemp.LastIndexOf("\\") + 1);
                                     dirDataOut = dirDataIn;
                                 }
                                 else
@@ -2579,7 +2578,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 				{
 					// Only a .spc file gets the run-capable viewer. Other files open as plain
 					// text.
-					string fileExt = selectedFile.Substring(selectedFile.LastIndexOf(".")).Trim().ToLower();
+					string fileExt = (selectedFile.LastIndexOf(".") > -1) ? selectedFile.Substring(selectedFile.LastIndexOf(".")).Trim().ToLower() : "";
 					if (fileExt.Equals(".spc"))
 					{
 						X13ASRunSettings oX12RunSettings = new X13ASRunSettings();
@@ -2868,8 +2867,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 if (lvInputFiles.SelectedItems[0].ImageIndex < 3)
                 {
                     string sFilename = lvInputFiles.SelectedItems[0].Text;
-                    // A file with no dot makes Substring throw here.
-                    sFilename = sFilename.Substring(sFilename.LastIndexOf("."));
+                    sFilename = (sFilename.LastIndexOf(".") > -1) ? sFilename.Substring(sFilename.LastIndexOf(".")) : "";
                     if (sFilename.ToLower() == ".spc" || sFilename.ToLower() == ".dta" || sFilename.ToLower() == ".mta")
                     {
                         GetReadyToRunX12();
@@ -2915,7 +2913,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     string sOnlyName = lvInputFiles.SelectedItems[0].Text;
                     // The ampersand makes "i" the menu access key.
                     miViewSpec.Text = "V&iew " + sOnlyName;
-                    string sExt = sOnlyName.Substring(sOnlyName.LastIndexOf("."));
+                    string sExt = (sOnlyName.LastIndexOf(".") > -1) ? sOnlyName.Substring(sOnlyName.LastIndexOf(".")) : "";
                     if (sExt.ToLower() == ".spc")
                     {
                         // A spec's main output is <name>.out, and a metafile's log is <name>.log.
@@ -3145,7 +3143,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 				if (lvInputFiles.SelectedItems[0].ImageIndex < 3)
 				{
 					string sFilename = lvInputFiles.SelectedItems[0].Text;
-					sFilename = sFilename.Substring(sFilename.LastIndexOf("."));
+					sFilename = (sFilename.LastIndexOf(".") > -1) ? sFilename.Substring(sFilename.LastIndexOf(".")) : "";
 					if ((sFilename.ToLower() == ".spc") || (sFilename.ToLower() == ".dta") || (sFilename.ToLower() == ".mta"))
 					{
 						GetReadyToRunX12();
@@ -3182,7 +3180,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 				if (lvInputFiles.SelectedItems[0].ImageIndex < 3)
 				{
 					string sFilename = lvInputFiles.SelectedItems[0].Text;
-					sFilename = sFilename.Substring(sFilename.LastIndexOf("."));
+					sFilename = (sFilename.LastIndexOf(".") > -1) ? sFilename.Substring(sFilename.LastIndexOf(".")) : "";
 					if ((sFilename.ToLower() == ".spc") || (sFilename.ToLower() == ".dta") || (sFilename.ToLower() == ".mta"))
 					{
 						GetReadyToRunX12();
@@ -3693,9 +3691,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             {
                 string sFilename = lvInputFiles.SelectedItems[0].Text;
                 sFilename = sFilename.Substring(sFilename.LastIndexOf("."));
-                // The comparison is case-sensitive, so "GDP.SPC" is not run from this menu, even
-                // though the selection handler enabled the item.
-                if ((sFilename == ".spc") || (sFilename == ".mta") || (sFilename == ".dta"))
+                // The comparison ignores case, matching the selection handler that enabled the
+                // item.
+                if ((sFilename.ToLower() == ".spc") || (sFilename.ToLower() == ".mta") || (sFilename.ToLower() == ".dta"))
                 {
                     GetReadyToRunX12();
                 }

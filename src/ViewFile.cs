@@ -20,8 +20,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             this.sViewer = pViewer;
             this.sFilename = pFilenName;
             // The text from the last dot onward, uppercased, for example .HTML. A name with no dot
-            // makes LastIndexOf return -1, and Substring then throws.
-            this.sExtention = sFilename.Substring(sFilename.LastIndexOf(".")).ToUpper();
+            // has no extension.
+            this.sExtention = (sFilename.LastIndexOf(".") > -1) ? sFilename.Substring(sFilename.LastIndexOf(".")).ToUpper() : "";
 
             // The DEFAULT check ignores case, but the ns and empty-name checks below are
             // case-sensitive.
