@@ -2438,8 +2438,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 									outstr = outputs[ i ].Trim();
 									// Each outlier keeps only the text before its ":". After every
 									// fifth entry (i = 5, 10, ...) a new indented line starts.
-									omitstr = omitstr + outputs[ i ].Trim().Substring(
-										0, outputs[ i ].IndexOf( ":" ) ) + " ";
+									omitstr = omitstr + ( outstr.IndexOf( ":" ) > -1 ?
+										outstr.Substring( 0, outstr.IndexOf( ":" ) ) : outstr ) + " ";
 
 									if ( i > 0 )
 									{
@@ -3415,8 +3415,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 										{
 											string new_name = "";
 											new_name = aFileExist.sNewNameVar;
-											this.sSpecName = sSpecPath + 
-												new_name.Replace(".spc","");
+											this.sSpec = new_name.Replace(".spc","");
+											this.sSpecName = sSpecPath + this.sSpec;
 										}
 										else if(rcode == DialogResult.Ignore)
 										{
