@@ -481,6 +481,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 				if (di.Exists)
 				{
 					lbxFiles.Enabled = false;
+					lbxFiles.Items.Clear();
+					btnOK.Enabled = false;
 
 					//
 					// get udg files, if there are any enable lbxFiles to select them
