@@ -176,9 +176,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             catch
             {
             }
-            // The extension is taken from the last '.'. Only ".spc" files (any case) get comment
-            // editing and colouring, and every other file loses the Run buttons.
-            if (sFileName.Substring(sFileName.LastIndexOf(".")).ToLower().Equals(".spc"))
+            // Only ".spc" files (any case) get comment editing and colouring, and every other file,
+            // also one without an extension, loses the Run buttons.
+            if (sFileName.EndsWith(".spc", StringComparison.OrdinalIgnoreCase))
             {
                 btnComment.Enabled = true;
                 btnUncomment.Enabled = true;
@@ -653,11 +653,19 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 		{
 			if (btnSave.Enabled)
 			{
-				// Yes saves before closing and No closes without saving. There is no way to cancel
-				// the close.
+				// Yes saves before closing and No closes without saving. If the save fails, the
+				// close is cancelled.
 				if (System.Windows.Forms.MessageBox.Show("Save changes to " + this.sFileName + " before closing?", "Warning", System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
 				{
-                    this.rtbViewFile.SaveFile(sFileName, RichTextBoxStreamType.PlainText);
+                    try
+                    {
+                        this.rtbViewFile.SaveFile(sFileName, RichTextBoxStreamType.PlainText);
+                    }
+                    catch (Exception eSaveClose)
+                    {
+                        System.Windows.Forms.MessageBox.Show("Unable to save file.\n\n" + eSaveClose.Message);
+                        e.Cancel = true;
+                    }
                 }
 			}
 		} // private void FrmViewFile_Closing(System.Object sender, System.ComponentModel.CancelEventArgs e)
@@ -1176,11 +1184,10 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 			}
 			catch {}
 			dSaveFile.Title = "Save File";
-			dSaveFile.ShowDialog();
+			DialogResult drSave = dSaveFile.ShowDialog();
             
-            // The file is saved whenever the dialog holds a name. The result of ShowDialog is not
-            // checked.
-            if ((dSaveFile.FileName.Length != 0))
+            // The file is saved only when the dialog was confirmed and holds a name.
+            if (drSave == DialogResult.OK && (dSaveFile.FileName.Length != 0))
             {
                 rtbViewFile.SaveFile(dSaveFile.FileName, RichTextBoxStreamType.PlainText);
 
@@ -1510,7 +1517,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             	else if (e.KeyCode == System.Windows.Forms.Keys.Delete)
                 {
                     int Cursorpos = rtbViewFile.SelectionStart;
-                    if (Cursorpos > 0)
+                    if (Cursorpos > 0 && Cursorpos < rtbViewFile.Text.Length)
                     {
                         // This mirrors the Backspace case for Delete. The character at the caret
                         // is the one being removed, so the recolouring starts one place further
