@@ -34,6 +34,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 				p.StartInfo.Arguments = pArguments;
 				p.StartInfo.FileName = sWinX12Dir + sWinX12Exe;
 				p.Start();
+				p.BeginErrorReadLine();
 				// Waits at most one second and then continues whether or not the program has
 				// exited.
 				p.WaitForExit(1000);
@@ -46,8 +47,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 				try
 				{
 					// ReadToEnd blocks until the program closes its output stream, so the real
-					// wait happens here. Stderr is redirected but never read, so heavy error
-					// output could stall the child.
+					// wait happens here. Stderr is drained asynchronously and discarded, so heavy
+					// error output cannot stall the child.
 					string sConsoleOutput = p.StandardOutput.ReadToEnd();
 					StreamWriter sbBuggy = new StreamWriter(sWinOutDir + "\\X12WindowsScreenOutput.out");
 					sbBuggy.Write(sConsoleOutput.ToString());
