@@ -1,4 +1,5 @@
 using System.Web;
+using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.IO;
 
@@ -47,10 +48,12 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             }
 
             oTable.Rows.Add(row);
-            string ss = oTable.InnerHtml;
+            StringWriter htmlText = new StringWriter();
+            oTable.RenderControl(new HtmlTextWriter(htmlText));
+            string ss = htmlText.ToString();
 
             StreamWriter sw = new StreamWriter("X12Diagnostics.html");
-            sw.Write(oTable.ToString());
+            sw.Write(ss);
             sw.Close();
         }
 
