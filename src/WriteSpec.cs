@@ -48,9 +48,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 			{
 				if (lARIMAAR != "")
 				{
-					// ar and ma are appended with no separator or newline between them, so when
-					// both are set they run together on one line.
-					sb.Append("ar= "); sb.Append(lARIMAAR); 
+					// ar is followed by a single space, so when both are set they share one line
+					// as separate items.
+					sb.Append("ar= "); sb.Append(lARIMAAR); sb.Append(" ");
 				}
 				if (lARIMAMA != "")
 				{
@@ -1458,9 +1458,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 			}
 			if (lSspansNumspans != "")
 			{
-				// The argument is named Numspans, but the key written to the file is
-				// "numberspans".
-				sb.Append("    numberspans= ");sb.Append(lSspansNumspans);sb.Append("\n"); 
+				// The argument is named Numspans, and the key written to the file is
+				// "numspans".
+				sb.Append("    numspans= ");sb.Append(lSspansNumspans);sb.Append("\n"); 
 			}
 			if (lSspansOutlier != "")
 			{
