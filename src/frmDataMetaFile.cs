@@ -163,6 +163,11 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 			{
 				PopulateDataforNewSpec();
 			}
+			else
+			{
+				lbxDataForNewSpec.Items.Clear();
+				btnOK.Enabled=false;
+			}
 			}
 			catch(Exception)
 			{
