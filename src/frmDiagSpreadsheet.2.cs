@@ -546,7 +546,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                                 {
                                     spcs[i] = spcs[i] + " t" + j.ToString();
                                 }
-                                else if (i < 3 && j == 1 && val > ssMax)
+                                else if (i < 3 && j == 1 && val > sfMax)
                                 {
                                     sfMax = val;
                                 }
@@ -2038,7 +2038,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                         tempStr = tempStr.Substring(tempStr.LastIndexOf(" ") + 1);
                         double check = double.Parse(tempStr, gci);
                         tempStr = check.ToString("##0.00");
-                        outliersStringExtra = outliersStringExtra + autooutSplit[i].Trim().Substring(0, autooutSplit[i].IndexOf(":")) + "[t" + tempStr + "] ";
+                        outliersStringExtra = outliersStringExtra + autooutSplit[i].Trim().Substring(0, autooutSplit[i].Trim().IndexOf(":")) + "[t" + tempStr + "] ";
                     }
                 }
             }
@@ -2261,9 +2261,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             {
                 row[27] = int.Parse(tdMod);
             }
-            if (!ssMod.Equals(""))
+            if (!ssMod.Substring(0, ssMod.Length - alreadyAdded.Length).Equals(""))
             {
-                row[28] = int.Parse(ssMod);
+                row[28] = int.Parse(ssMod.Substring(0, ssMod.Length - alreadyAdded.Length));
             }
 
             row[29] = spans[3];
@@ -2821,7 +2821,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     s3bVals[4] = "";
                     s2bVals[2] = "";
                     sscutVals[2] = "";
-                    s3cVals[4] = "";
+                    s3cVals[3] = "";
                     s2cVals[2] = "";
                     sscutVals[3] = "";
                     s3dVals[3] = "";
