@@ -93,6 +93,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 		private string CheckSeasonalFilter(string sfilter)
 		{
 			// if he specifies def, convert to x11default.
+			sfilter = sfilter.Replace("x11default", "def");
 			sfilter = sfilter.Replace("def", "x11default");
 
 			// just return single stable, s3x3, and x11default;
