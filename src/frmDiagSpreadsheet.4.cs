@@ -178,7 +178,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                                     dgv.Rows[i].Cells["nonsigSeasonalPeaksDataGridViewTextBoxColumn"].Style = failCellStyle;
                                     failfound = true;
                                 }
-                                else if (warnv > -1 && p > warnv)
+                                else if (warnv > -1 && p > warnv && dgv.Rows[i].Cells["nonsigSeasonalPeaksDataGridViewTextBoxColumn"].Style != failCellStyle)
                                 {
                                     dgv.Rows[i].Cells["nonsigSeasonalPeaksDataGridViewTextBoxColumn"].Style = warnCellStyle;
                                     warnfound = true;
@@ -208,7 +208,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                                     dgv.Rows[i].Cells["nonsigTDPeaksDataGridViewTextBoxColumn"].Style = failCellStyle;
                                     failfound = true;
                                 }
-                                else if (warnv > -1 && p > warnv)
+                                else if (warnv > -1 && p > warnv && dgv.Rows[i].Cells["nonsigTDPeaksDataGridViewTextBoxColumn"].Style != failCellStyle)
                                 {
                                     dgv.Rows[i].Cells["nonsigTDPeaksDataGridViewTextBoxColumn"].Style = warnCellStyle;
                                     warnfound = true;
