@@ -23,11 +23,11 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
         }
 
         /// <summary>A spreadsheet on a fresh folder, shown, holding the row of one monthly run.</summary>
-        static frmDiagSpreadsheet Row(string dir, string m1)
+        static frmDiagSpreadsheet Row(string dir, string m1, string more = "")
         {
             string udg = Path.Combine(dir, "gdp.udg");
             File.WriteAllText(udg, "freq: 12\nsrsnam: gdp\nspan: 2001.1 2010.12\nsamode: multiplicative seasonal adjustment\n"
-                + "transform: log\nd11.f:  2.10  0.50\nf3.m01: " + m1 + "\n");
+                + "transform: log\nd11.f:  2.10  0.50\nf3.m01: " + m1 + "\n" + more);
             frmDiagSpreadsheet f = new frmDiagSpreadsheet("", dir);
             f.Show();
             f.ProcessNewUDG(udg, Path.Combine(dir, "gdp.spc"));
@@ -78,7 +78,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
         [Fact]
         public void ProcessNewUDGShowsTheRunOnAllSixGridsAndStylesFailuresAndWarnings()
         {
-            frmDiagSpreadsheet f = Row(TestFolder.Make(), "3.50");
+            frmDiagSpreadsheet f = Row(TestFolder.Make(), "3.50",
+                "autoout: 1\nAutoOutlier$AO2005.Jan: 3.50\nAutomatically Identified Outliers$AO2006.Feb: 4.00\n");
 
             Assert.All(Get<DataGridView[]>(f, "dgv"), g => Assert.Single(g.Rows));
             Assert.Equal("gdp", Cell(f, 0, "Series Name").Value);
@@ -87,6 +88,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
             Assert.Equal("multiplicative", Cell(f, 0, "Mode").Value);
             Assert.Equal("log", Cell(f, 0, "Transform").Value);
             Assert.Equal("0.005", Cell(f, 3, "D11F").Value);
+            Assert.Equal("1", Cell(f, 0, "# Auto").Value.ToString());
             // M1 3.50 is past the default fail threshold 3, D11F 0.005 under the warning level 0.01.
             Assert.Same(Get<DataGridViewCellStyle>(f, "failCellStyle"), Cell(f, 3, "M1").Style);
             Assert.Same(Get<DataGridViewCellStyle>(f, "warnCellStyle"), Cell(f, 3, "D11F").Style);

@@ -68,8 +68,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
         {
             string dir = TestFolder.Make();
             Directory.CreateDirectory(Path.Combine(dir, "sub"));
-            foreach (string n in new[] { "gdp.spc", "all.mta", "data.dta", "gdp.dat", "sub/inner.spc" })
-                File.WriteAllText(Path.Combine(dir, n), "");
+            foreach (string n in new[] { "gdp.spc", "all.mta", "data.dta", "gdp.dat", "sub/inner.spc", "sub/notes" })
+                File.WriteAllText(Path.Combine(dir, n), n);
             FrmMain f = Start(Path.Combine(dir, "sub"), "");
             ListView files = Field<ListView>(f, "lvInputFiles");
             Func<string[]> shown = () => files.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
@@ -81,6 +81,15 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
             files.Items[0].Selected = true;
             Call(f, "lvInputFiles_DoubleClick");
             Assert.Equal(new[] { "inner.spc" }, shown());
+
+            // All files: one without an extension can be viewed but not run.
+            Field<ComboBox>(f, "cbInputExt").SelectedIndex = 4;
+            files.Items.Cast<ListViewItem>().First(i => i.Text == "notes").Selected = true;
+            Assert.False(Field<MenuItem>(f, "miRCRun").Enabled);
+            Call(f, "miRCViewSpec_Click");
+            FrmViewFile view = Application.OpenForms.OfType<FrmViewFile>().Last();
+            Assert.Equal("sub/notes", view.Controls["rtbViewFile"].Text);
+            view.Dispose();
             f.Dispose();
         }
 
@@ -142,10 +151,12 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
         public void MetafileRunWithAMissingFirstEntryShowsEachRunsRowWithItsOwnSpec()
         {
             string dir = TestFolder.Make();
-            foreach (string n in new[] { "gdp", "house" })
+            Directory.CreateDirectory(Path.Combine(dir, "my data"));
+            foreach (string n in new[] { "gdp", "my data/house" })
                 File.WriteAllText(Path.Combine(dir, n + ".spc"), "series{ start = 2001.1 period = 12 data = ("
                     + string.Join(" ", Enumerable.Range(0, 60).Select(i => 100 + i + 7 * (i % 12))) + ") }\nx11{ }");
-            File.WriteAllText(Path.Combine(dir, "all.mta"), "missing\ngdp\nhouse\n");
+            // The last entry is quoted, as its folder's name holds a space.
+            File.WriteAllText(Path.Combine(dir, "all.mta"), "missing\ngdp\n\"" + dir + "/my data/house\"\n");
             FrmMain f = Start(dir, "sd");
             Field<ListView>(f, "lvInputFiles").Items.Cast<ListViewItem>().First(i => i.Text == "all.mta").Selected = true;
 
