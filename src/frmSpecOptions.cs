@@ -531,8 +531,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
         /// <returns>current spec arguments for x12 arima</returns>
         public SDictionary<string, string> GetWriteInArimaSpecArgs()
         {
-            // The write-in getters return the values the user typed by hand, kept apart from the
-            // values picked in the section's argument choices.
+            // The write-in getters return only the arguments that the section offers, leaving out
+            // the preset keys that the tabs fill and that a template adds them to.
             return this.usArima.GetWriteInSpecArgs();
         }
         /// <summary>
