@@ -2578,7 +2578,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 				{
 					// Only a .spc file gets the run-capable viewer. Other files open as plain
 					// text.
-					string fileExt = (selectedFile.LastIndexOf(".") > -1) ? selectedFile.Substring(selectedFile.LastIndexOf(".")).Trim().ToLower() : "";
+					string fileExt = Path.GetExtension(selectedFile).Trim().ToLower();
 					if (fileExt.Equals(".spc"))
 					{
 						X13ASRunSettings oX12RunSettings = new X13ASRunSettings();
@@ -2867,7 +2867,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 if (lvInputFiles.SelectedItems[0].ImageIndex < 3)
                 {
                     string sFilename = lvInputFiles.SelectedItems[0].Text;
-                    sFilename = (sFilename.LastIndexOf(".") > -1) ? sFilename.Substring(sFilename.LastIndexOf(".")) : "";
+                    sFilename = Path.GetExtension(sFilename);
                     if (sFilename.ToLower() == ".spc" || sFilename.ToLower() == ".dta" || sFilename.ToLower() == ".mta")
                     {
                         GetReadyToRunX12();
@@ -2913,7 +2913,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     string sOnlyName = lvInputFiles.SelectedItems[0].Text;
                     // The ampersand makes "i" the menu access key.
                     miViewSpec.Text = "V&iew " + sOnlyName;
-                    string sExt = (sOnlyName.LastIndexOf(".") > -1) ? sOnlyName.Substring(sOnlyName.LastIndexOf(".")) : "";
+                    string sExt = Path.GetExtension(sOnlyName);
                     if (sExt.ToLower() == ".spc")
                     {
                         // A spec's main output is <name>.out, and a metafile's log is <name>.log.
@@ -3143,7 +3143,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 				if (lvInputFiles.SelectedItems[0].ImageIndex < 3)
 				{
 					string sFilename = lvInputFiles.SelectedItems[0].Text;
-					sFilename = (sFilename.LastIndexOf(".") > -1) ? sFilename.Substring(sFilename.LastIndexOf(".")) : "";
+					sFilename = Path.GetExtension(sFilename);
 					if ((sFilename.ToLower() == ".spc") || (sFilename.ToLower() == ".dta") || (sFilename.ToLower() == ".mta"))
 					{
 						GetReadyToRunX12();
@@ -3180,7 +3180,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 				if (lvInputFiles.SelectedItems[0].ImageIndex < 3)
 				{
 					string sFilename = lvInputFiles.SelectedItems[0].Text;
-					sFilename = (sFilename.LastIndexOf(".") > -1) ? sFilename.Substring(sFilename.LastIndexOf(".")) : "";
+					sFilename = Path.GetExtension(sFilename);
 					if ((sFilename.ToLower() == ".spc") || (sFilename.ToLower() == ".dta") || (sFilename.ToLower() == ".mta"))
 					{
 						GetReadyToRunX12();

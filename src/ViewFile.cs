@@ -19,9 +19,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
         {
             this.sViewer = pViewer;
             this.sFilename = pFilenName;
-            // The text from the last dot onward, uppercased, for example .HTML. A name with no dot
-            // has no extension.
-            this.sExtention = (sFilename.LastIndexOf(".") > -1) ? sFilename.Substring(sFilename.LastIndexOf(".")).ToUpper() : "";
+            // The extension uppercased, for example .HTML, or "" for a name with no dot.
+            this.sExtention = Path.GetExtension(sFilename).ToUpper();
 
             // The DEFAULT check ignores case, but the ns and empty-name checks below are
             // case-sensitive.
