@@ -1987,7 +1987,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 
             string tdMod = (udg["outlier.total"] == null) ? "" : udg["outlier.total"].Trim();
             string ssMod = (udg["autoout"] == null) ? "" : udg["autoout"].Trim();
-            //let's add the autoout and regression so field fits right
+            // alreadyAdded is set when x11 regression identified outliers; they are listed below,
+            // and column 28 keeps the plain automatic count.
             string alreadyAdded = "";
             if (udg["Automatically Identified Outliers"] != null)
             {
@@ -2024,8 +2025,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     }
                 }
             }
-            // ssMod must hold a plain integer here. The x11reg note is appended only after this
-            // check.
+            // ssMod holds the plain count of automatic outliers, which column 28 takes as a number.
             if (ssMod != "" && int.Parse(ssMod) > 0)
             {
                 tempStr = udg["AutoOutlier"] == null ? "" : udg["AutoOutlier"].Trim();
@@ -2044,7 +2044,6 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             }
             if (alreadyAdded != "")
             {
-                ssMod += alreadyAdded;
                 string[] autooutSplit = udg["Automatically Identified Outliers"].Trim().Split(',');
                 // x11 regression outliers are listed inside one "x11regression[...]" group.
                 outliersStringExtra += "x11regression[";
@@ -2261,9 +2260,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             {
                 row[27] = int.Parse(tdMod);
             }
-            if (!ssMod.Substring(0, ssMod.Length - alreadyAdded.Length).Equals(""))
+            if (!ssMod.Equals(""))
             {
-                row[28] = int.Parse(ssMod.Substring(0, ssMod.Length - alreadyAdded.Length));
+                row[28] = int.Parse(ssMod);
             }
 
             row[29] = spans[3];
