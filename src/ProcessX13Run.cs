@@ -109,12 +109,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 // "C:\a\out\".
                 string pathOnly = x13run.SpecPath.Substring(0, x13run.SpecPath.Length - 1);
                 sOutputPathWithoutSpaces = x13run.OutputDirectory;
-                // This expects OutputDirectory to be at least three characters long unless it
-                // starts with ".\". The prefix tests run before the try block, so shorter values
-                // throw here instead of showing the message box.
-                if (sOutputPathWithoutSpaces.Substring(0, 2) == @".\")
+                if (sOutputPathWithoutSpaces.StartsWith(@".\"))
                     sOutputPathWithoutSpaces = x13run.SpecPath + sOutputPathWithoutSpaces.Substring(2, sOutputPathWithoutSpaces.Length - 2);
-                else if (sOutputPathWithoutSpaces.Substring(0, 3) == @"..\")
+                else if (sOutputPathWithoutSpaces.StartsWith(@"..\"))
                 {
                     // Each leading "..\" removes one folder from pathOnly and three characters
                     // from the relative part. The length test stops the loop before Substring(0,
@@ -236,9 +233,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 return false;
             }
             String sGraphPath = x13run.GraphicsDirectory.Trim();
-            if (sGraphPath.Substring(0, 2) == @".\")
+            if (sGraphPath.StartsWith(@".\"))
                 sGraphPath = x13run.SpecPath + sGraphPath.Substring(2, sGraphPath.Length - 2);
-            if (sGraphPath.Substring(0, 3) == @"..\")
+            if (sGraphPath.StartsWith(@"..\"))
             {
                 String pathOnly = x13run.SpecPath;
                 if (pathOnly.EndsWith(@"\"))
@@ -507,15 +504,13 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                                 {
                                     String logHtmlFile = x13run.OutputDirectory + x13run.OutputFilename.Replace(".html", "_log.html");
                                     FileInfo fiTemp2 = new FileInfo(logHtmlFile);
-                                    // The wait test reads fiTemp, which here still refers to the
-                                    // error file.
-                                    if (!fiTemp.Exists || fiTemp.LastWriteTime <= theTime)
+                                    if (!fiTemp2.Exists || fiTemp2.LastWriteTime <= theTime)
                                     {
                                         FrmProgress newer = new FrmProgress(logHtmlFile, theTime);
                                         newer.UpdateText("Please wait for log file to be written.");
                                         newer.Owner = runFrom;
                                         newer.ShowDialog();
-                                        fiTemp = new FileInfo(logHtmlFile);
+                                        fiTemp2 = new FileInfo(logHtmlFile);
                                     }
                                     try
                                     {
@@ -527,13 +522,13 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                                 {
                                     String outFile = x13run.OutputDirectory + x13run.OutputFilename;
                                     FileInfo fiTemp2 = new FileInfo(outFile);
-                                    if (!fiTemp.Exists || fiTemp.LastWriteTime <= theTime)
+                                    if (!fiTemp2.Exists || fiTemp2.LastWriteTime <= theTime)
                                     {
                                         FrmProgress newer = new FrmProgress(outFile, theTime);
                                         newer.UpdateText("Please wait for output file to be written.");
                                         newer.Owner = runFrom;
                                         newer.ShowDialog();
-                                        fiTemp = new FileInfo(outFile);
+                                        fiTemp2 = new FileInfo(outFile);
                                     }
                                     try
                                     {
@@ -557,13 +552,13 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                                     {
                                         String outFile = x13run.OutputDirectory + x13run.OutputFilename.Replace(".html", ".out");
                                         FileInfo fiTemp2 = new FileInfo(outFile);
-                                        if (!fiTemp.Exists || fiTemp.LastWriteTime <= theTime)
+                                        if (!fiTemp2.Exists || fiTemp2.LastWriteTime <= theTime)
                                         {
                                             FrmProgress newer = new FrmProgress(outFile, theTime);
                                             newer.UpdateText("Please wait for output file to be written.");
                                             newer.Owner = runFrom;
                                             newer.ShowDialog();
-                                            fiTemp = new FileInfo(outFile);
+                                            fiTemp2 = new FileInfo(outFile);
                                         }
                                         new ViewFile(outFile, x13run.FileViewer);
                                     }
@@ -571,13 +566,13 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                                     {
                                         String logFile = x13run.OutputDirectory + x13run.OutputFilename.Replace(".html", ".log");
                                         FileInfo fiTemp2 = new FileInfo(logFile);
-                                        if (!fiTemp.Exists || fiTemp.LastWriteTime <= theTime)
+                                        if (!fiTemp2.Exists || fiTemp2.LastWriteTime <= theTime)
                                         {
                                             FrmProgress newer = new FrmProgress(logFile, theTime);
                                             newer.UpdateText("Please wait for log file to be written.");
                                             newer.Owner = runFrom;
                                             newer.ShowDialog();
-                                            fiTemp = new FileInfo(logFile);
+                                            fiTemp2 = new FileInfo(logFile);
                                         }
                                         new ViewFile(logFile, x13run.FileViewer);
                                     }
@@ -598,23 +593,23 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                                 {
                                     String logFile = x13run.OutputDirectory + x13run.OutputFilename.Replace(".html", ".log");
                                     FileInfo fiTemp2 = new FileInfo(logFile);
-                                    if (!fiTemp.Exists || fiTemp.LastWriteTime <= theTime)
+                                    if (!fiTemp2.Exists || fiTemp2.LastWriteTime <= theTime)
                                     {
                                         FrmProgress newer = new FrmProgress(logFile, theTime);
                                         newer.UpdateText("Please wait for log file to be written.");
                                         newer.Owner = runFrom;
                                         newer.ShowDialog();
-                                        fiTemp = new FileInfo(logFile);
+                                        fiTemp2 = new FileInfo(logFile);
                                     }
                                     logFile = x13run.OutputDirectory + x13run.OutputFilename.Replace(".html", ".out");
                                     fiTemp2 = new FileInfo(logFile);
-                                    if (!fiTemp.Exists || fiTemp.LastWriteTime <= theTime)
+                                    if (!fiTemp2.Exists || fiTemp2.LastWriteTime <= theTime)
                                     {
                                         FrmProgress newer = new FrmProgress(logFile, theTime);
                                         newer.UpdateText("Please wait for output file to be written.");
                                         newer.Owner = runFrom;
                                         newer.ShowDialog();
-                                        fiTemp = new FileInfo(logFile);
+                                        fiTemp2 = new FileInfo(logFile);
                                     }
                                     frmViewOutput frmView = new frmViewOutput(x13run.OutputDirectory + x13run.OutputFilename.Replace(".html", ".out"),
                                         x13run.AssemblyPath + @"log\X12WindowsScreenOutput.out");
@@ -686,9 +681,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                         if (!fiTemp.Exists || fiTemp.LastWriteTime <= theTime)
                         {
                             FrmProgress newer = new FrmProgress(logFile, theTime);
-                            // The message names the output file while the file being awaited is
-                            // the .log file.
-                            newer.UpdateText("Please wait for output file to be written.");
+                            newer.UpdateText("Please wait for log file to be written.");
                             newer.Owner = runFrom;
                             newer.ShowDialog();
                             fiTemp = new FileInfo(logFile);
@@ -716,7 +709,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                         if (!fiTemp.Exists || fiTemp.LastWriteTime <= theTime)
                         {
                             FrmProgress newer = new FrmProgress(logFile, theTime);
-                            newer.UpdateText("Please wait for output file to be written.");
+                            newer.UpdateText("Please wait for log file to be written.");
                             newer.Owner = runFrom;
                             newer.ShowDialog();
                             fiTemp = new FileInfo(logFile);
@@ -781,9 +774,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                             alJavaGraphList.Add(trend.GetJavaProcess());
                         }
                     }
-                    else if (sSpecExt.ToUpper() == ".MTA" || sSpecExt.ToUpper() == ".DTA")
+                    else if ((sSpecExt.ToUpper() == ".MTA" || sSpecExt.ToUpper() == ".DTA") && alMetaFilesOut.Count > 0)
                     {
-                        // An empty alMetaFilesOut makes this index -1 and throws.
                         sWithGraphData = sGraphDir + alMetaFilesOut[alMetaFilesOut.Count - 1].ToString() + ".gmt";
                         FileInfo fiProbe = new FileInfo(sWithGraphData);
                         if (!fiProbe.Exists || fiProbe.LastWriteTime <= graphTime)
@@ -795,8 +787,6 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                         }
                         frmCreateGraph frmGraphs = new frmCreateGraph(alMetaFilesIn, alMetaFilesOut, sGraphDir,
                             x13run.JavaGraphsDirectory, alJavaGraphList, x13run.JavaCommandPath);
-                        // The Java branch passes graphTime while the SAS branch below passes
-                        // theTime. These differ only when the graphics folder is on another root.
                         frmGraphs.setUpMeta(graphTime);
                         frmGraphs.Show();
                     }
@@ -824,7 +814,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                         sasg1.WriteSASProgram(x13run.SASGraphsDirectory, sGraphDir);
                         sasg1.RunX12Graph(x13run.SASGraphsDirectory);
                     }
-                    else if (sSpecExt.ToUpper() == ".MTA" || sSpecExt.ToUpper() == ".DTA")
+                    else if ((sSpecExt.ToUpper() == ".MTA" || sSpecExt.ToUpper() == ".DTA") && alMetaFilesOut.Count > 0)
                     {
                         sWithGraphData = sGraphDir + alMetaFilesOut[alMetaFilesOut.Count - 1].ToString() + ".gmt";
                         FileInfo fiProbe = new FileInfo(sWithGraphData);
@@ -837,7 +827,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                         }
                         frmCreateGraph frmGraphs = new frmCreateGraph(alMetaFilesIn, alMetaFilesOut, sGraphDir,
                             x13run.SASGraphsDirectory, alJavaGraphList, x13run.JavaCommandPath);
-                        frmGraphs.setUpMeta(theTime);
+                        frmGraphs.setUpMeta(graphTime);
                         frmGraphs.setUpSASProgram();
                         frmGraphs.Show();
                     }
@@ -1182,7 +1172,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 new Output2HTML(x13run.OutputDirectory.Trim() +
                     x13run.OutputFilename.Substring(0, x13run.OutputFilename.LastIndexOf(".")) + sExt,
                     x13run.GraphicsDirectory, theTime);
-            else
+            else if (alMetaFilesOut.Count > 0)
                 new Output2HTML(x13run.SpecName, alMetaDirectoriesOut[0].ToString(), x13run.GraphicsDirectory, alMetaFilesOut, theTime);
         }
 
