@@ -101,6 +101,15 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
                 + string.Join(" ", Enumerable.Range(0, 60).Select(i => 100 + i + 7 * (i % 12))) + ") }\nx11{ }");
             FrmMain f = Start(dir, "sd");
             Field<ListView>(f, "lvInputFiles").Items[0].Selected = true;
+            // An output folder of one letter that is not there is reported, and nothing runs.
+            Field<CheckBox>(f, "chkOutDir").Checked = true;
+            Field<TextBox>(f, "tbxOutDir").Text = "o";
+            string said = null;
+            Timer missing = Answer(w => w.GetType().Name == "MessageBoxForm", w => { said = w.Text; w.Close(); });
+            Field<Button>(f, "btnRunX12").PerformClick();
+            missing.Stop();
+            Assert.Equal("Output Path Error", said);
+            Field<CheckBox>(f, "chkOutDir").Checked = false;
             // A run that never writes its files ends its wait dialogs, so the test fails instead of waiting.
             Timer stuck = new Timer { Interval = 20000 };
             stuck.Tick += (s, e) => Application.OpenForms.OfType<FrmProgress>().ToList().ForEach(w => w.Close());
