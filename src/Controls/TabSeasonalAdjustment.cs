@@ -138,11 +138,12 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Controls
 		public void EnableHardcodeOptions(bool bYN)
 		{//begin EnableHardcodeOptions
 			//enable or disable the hard-code option
+			string sFilter = cbxx11Filter.Text;
 			if (bYN == true)
 			{
 				// The filter list has two layouts, and item 1 is the hard-code entry only in the
-				// six-item one. This check keeps the list from being rebuilt, and the selection
-				// reset, when it is already in the wanted layout.
+				// six-item one. This check keeps the list from being rebuilt when it is already in
+				// the wanted layout, and a rebuild keeps the chosen filter where the new list has it.
 				if (!(cbxx11Filter.Items[1].ToString().Equals("Hard-code Global MSR")))
 				{
 					cbxx11Filter.Items.Clear();
@@ -161,6 +162,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Controls
 					cbxx11Filter.SelectedIndex = 0;
 				}//fi
 			}//fi
+			cbxx11Filter.Text = sFilter;
 		}//end EnableHardcodeOptions
 		#endregion
 
