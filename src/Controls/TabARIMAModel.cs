@@ -76,9 +76,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Controls
 				{
 					lbxSeasDiff.SetSelected(seasdifferences[i], true);			  	
 				}
-				// The forecast is stored as a combo index, so its meaning depends on which item
-				// list is loaded: with "Half filter length" present, index 2 is 1 year; without
-				// it, index 2 is 2 years.
+				// The forecast is an index into the list with "Half filter length" first, as
+				// GetForecast gives it and the constructor loads it: index 2 is 1 year.
 				cbxForecast.SelectedIndex = forecast;
 			}
 			
@@ -292,18 +291,20 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Controls
 			/// index
 			public int GetForecast()
 			{
-				// Returns the raw combo index, the form SetDefaultOptions expects back.
-				return cbxForecast.SelectedIndex;
+				// Returns the index in the list with "Half filter length" first, whichever list
+				// is showing, the form SetDefaultOptions expects back.
+				return cbxForecast.SelectedIndex + (cbxForecast.Items[0].ToString() == "Half filter length" ? 0 : 1);
 			}
 			
 			/// <summary>
 			/// Rebuilds the forecast list only when its first item disagrees with the requested
-			/// mode, so repeated calls keep the user's current choice. Either rebuild resets the
-			/// selection to 1 year.
+			/// mode, so repeated calls keep the user's current choice. Either rebuild keeps the
+			/// chosen entry when the new list has it, and otherwise selects 1 year.
 			/// </summary>
 			public void EnableHardcodeOptions(bool bYN)
 			{
 				cbxARIMAModelAutoHC.Enabled = bYN;
+				string sForecast = cbxForecast.Text;
 				if (bYN)
 				{
 					if (cbxForecast.Items[0].ToString() != "Half filter length")
@@ -325,6 +326,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Controls
 					 cbxForecast.SelectedIndex = 1;
 					}
 				}
+				cbxForecast.Text = sForecast;
 			}
 			
 		private void rbARIMAModelAuto_CheckedChanged(object sender, System.EventArgs e)
