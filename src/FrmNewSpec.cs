@@ -2954,7 +2954,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 			}
 			else
 			{
-				dForecast["maxlead"] = tabARIMAModel1.GetForecast().ToString();
+				dForecast["maxlead"] = tabARIMAModel1.GetForecast(dX11["seasonalma"],dSeries["period"]).ToString();
 			}
 
 			// Hard-coding is done only for regular individual specs. Composite and .dta batches
