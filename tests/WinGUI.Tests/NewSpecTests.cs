@@ -167,6 +167,33 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
             x.Serialize(loaded, Call(NewSpec(dir, "mine", "x13as", 4), "GetSpecDefaults"));
             Assert.Equal(saved.ToString(), loaded.ToString());
             Assert.Contains("<RegUserDefFormat>Fortran</RegUserDefFormat>", saved.ToString());
+
+            ((RadioButton)C(a, "rbDataMetafile")).Checked = true;
+            OpenFilterAndForecastTabs(a);
+            C(a, "cbxx11Filter").Text = "3x3";
+            C(a, "cbxForecast").Text = "3";
+            Answer(w => w is FrmSaveTemplate, w =>
+            {
+                C(w, "tbxTemplateName").Text = "batch";
+                ((Button)C(w, "btnOK")).PerformClick();
+            });
+            Call(a, "miSaveAsDefault_Click", null, EventArgs.Empty);
+            FrmNewSpec b = new FrmNewSpec("", "x13as", dir + "/", "ns", 2, "batch");
+            OpenFilterAndForecastTabs(b);
+            saved = new StringWriter();
+            loaded = new StringWriter();
+            x.Serialize(saved, Call(a, "GetSpecDefaults"));
+            x.Serialize(loaded, Call(b, "GetSpecDefaults"));
+            Assert.Equal(saved.ToString(), loaded.ToString());
+        }
+
+        static void OpenFilterAndForecastTabs(FrmNewSpec f)
+        {
+            foreach (string page in new[] { "tpNewSpecSA", "tpNewSpecARIMA" })
+            {
+                ((TabControl)C(f, "tcNewSpec")).SelectedTab = (TabPage)C(f, page);
+                Call(f, "tcNewSpec_SelectedIndexChanged", null, EventArgs.Empty);
+            }
         }
     }
 }
