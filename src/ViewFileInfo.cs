@@ -88,8 +88,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
         }
 
         /// <summary>
-        /// Closing a window may trigger its own RemoveWindow, so the loop walks by index from the
-        /// end and the list is cleared afterwards.
+        /// Closing a window triggers its own RemoveWindow, so the loop walks by index from the
+        /// end. A window whose close is cancelled stays in the list.
         /// </summary>
         public static void CloseWindows()
         {
@@ -105,7 +105,6 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 }
                 catch { }
             }
-            alViewFileWindows.Clear();
         }
 
         /// <summary>
