@@ -51,7 +51,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 if (!bAllowSave)
                     frmViewFile.CanSave = false;
 
-                frmViewFile.Show();
+                if (frmViewFile.ShowMe)
+                    frmViewFile.Show();
             }
             catch { }
         }
@@ -59,14 +60,11 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
         {
             try
             {
-                // The path is quoted so that spaces survive as a single argument. The fallback
-                // form below receives this quoted text.
-                this.sFilename = "\"" + this.sFilename + "\"";
-
+                // The path is quoted so that spaces survive as a single argument.
                 ProcessStartInfo processInfo = new ProcessStartInfo
                 {
                     FileName = sViewer,
-                    Arguments = sFilename,
+                    Arguments = "\"" + sFilename + "\"",
                     UseShellExecute = true,
                 };
 
@@ -75,7 +73,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             catch
             {
                 FrmViewFile frmFallback = new FrmViewFile(this.sFilename);
-                frmFallback.Show();
+                if (frmFallback.ShowMe)
+                    frmFallback.Show();
             }
         }
         /// <summary>
@@ -101,7 +100,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     catch
                     {
                         FrmViewFile frmFallback = new FrmViewFile(this.sFilename);
-                        frmFallback.Show();
+                        if (frmFallback.ShowMe)
+                            frmFallback.Show();
                     }
                 }
             }
