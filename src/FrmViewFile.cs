@@ -1756,10 +1756,12 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 
         /// <summary>
         /// This recolours the whole text, or resets it to black, and attaches or detaches the key
-        /// handlers to match.
+        /// handlers to match. Only .spc windows are coloured, and the plain viewer never takes
+        /// KeyDown.
         /// </summary>
         public void SetColorComments(bool colorComments)
         {
+            if (!btnComment.Enabled) return;
             // The flag is set before recolouring because SelectionColor changes raise TextChanged.
             // It is cleared again once the recolouring has finished.
             bFontChange = true;
@@ -1787,8 +1789,11 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                         iCharCount = iCharCount + sLines[x].Length + 1;
                     }
                     rtbViewFile.Select(selectStart, 0);
+                    // Removed first so that each handler is attached only once.
+                    rtbViewFile.KeyPress -= rtbViewFile_KeyPress;
                     rtbViewFile.KeyPress += rtbViewFile_KeyPress;
-                    rtbViewFile.KeyDown += rtbViewFile_KeyDown;
+                    rtbViewFile.KeyDown -= rtbViewFile_KeyDown;
+                    if (procRun != null) rtbViewFile.KeyDown += rtbViewFile_KeyDown;
                     bFontChange = false;
                 }
                 catch
