@@ -141,6 +141,21 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
                 .GetField("dtDiag", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(diag);
             Assert.Equal(1, rows.Rows.Count);
             Assert.True(diag.Visible);
+
+            // A viewer whose close is cancelled, as a failed save on close does, stays registered.
+            view.FormClosing += (s, e) => e.Cancel = true;
+            ViewFileInfo.CloseWindows();
+            Assert.Same(view, ViewFileInfo.GetViewFile(dir + "gdp.spc"));
+
+            // Each Settings OK recolours the open viewers; the '#' key still gives one '#'.
+            view.SetColorComments(true);
+            view.SetColorComments(true);
+            RichTextBox rtb = (RichTextBox)view.Controls["rtbViewFile"];
+            rtb.Select(0, 0);
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(rtb, new object[] { new KeyEventArgs(Keys.Shift | Keys.D3) });
+            Assert.StartsWith("#series", rtb.Text);
+            view.Dispose();
             main.Dispose();
         }
     }
