@@ -673,10 +673,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 								else 
 								{
 									// Data metafile entries keep their extension in the input
-									// column, so it is stripped here only for the output name. A
-									// name with no dot would make LastIndexOf return -1 and
-									// Substring throw.
-									sMetafileEntry = sOtherOutput + sPrefix + sSeriesEntry.Substring(0,sSeriesEntry.LastIndexOf(".")) + sSuffix + q;
+									// column, so it is stripped here only for the output name; a
+									// name with no dot is used whole.
+									sMetafileEntry = sOtherOutput + sPrefix + Path.GetFileNameWithoutExtension(sSeriesEntry) + sSuffix + q;
 								}
 							}
 							else if (sSuffix != "" || sPrefix != "") 
@@ -687,7 +686,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 								}
 								else 
 								{
-									sMetafileEntry = sPrefix + sSeriesEntry.Substring(0,sSeriesEntry.LastIndexOf(".")) + sSuffix;
+									sMetafileEntry = sPrefix + Path.GetFileNameWithoutExtension(sSeriesEntry) + sSuffix;
 								}
 								if (sMetafileEntry.IndexOf(" ")>-1) 
 								{
@@ -731,7 +730,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 									}
 									else 
 									{
-										sMetafileEntry = sOtherOutput + sPrefix + sSeriesEntry.Substring(0,sSeriesEntry.LastIndexOf(".")) + sSuffix + q;
+										sMetafileEntry = sOtherOutput + sPrefix + Path.GetFileNameWithoutExtension(sSeriesEntry) + sSuffix + q;
 									}
 								}
 								else if (sSuffix != "" || sPrefix != "") 
@@ -742,7 +741,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 									}
 									else 
 									{
-										sMetafileEntry = sPrefix + sSeriesEntry.Substring(0,sSeriesEntry.LastIndexOf(".")) + sSuffix;
+										sMetafileEntry = sPrefix + Path.GetFileNameWithoutExtension(sSeriesEntry) + sSuffix;
 									}
 									if (sMetafileEntry.IndexOf(" ")>-1) 
 									{

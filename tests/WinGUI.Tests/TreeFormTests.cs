@@ -74,6 +74,20 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
             }
             string[] lines = File.ReadAllLines(Path.Combine(dir, "all.mta"));
             Assert.Equal(new[] { "exports p_exports", "retail p_retail", "total p_total" }, lines.Take(2).OrderBy(l => l).Concat(lines.Skip(2)));
+
+            File.WriteAllText(Path.Combine(dir, "gdp"), "");
+            using (Form owner = new Form())
+            {
+                FrmNewMetafile form = new FrmNewMetafile(false, dir, "");
+                form.Owner = owner;
+                form.Show();
+                ((ComboBox)Field(form, "cbxMetafileDataExt")).SelectedItem = "*.*";
+                ((CheckBox)Field(form, "chkPrefix")).Checked = true;
+                ((TextBox)Field(form, "txtPrefix")).Text = "p_";
+                ((TextBox)Field(form, "tbxMetafileName")).Text = "all";
+                ((Button)Field(form, "btnCreateMetafile")).PerformClick();
+            }
+            Assert.Contains("gdp p_gdp", File.ReadAllLines(Path.Combine(dir, "all.dta")));
         }
 
         [Fact]
