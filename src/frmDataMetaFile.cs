@@ -172,6 +172,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 			catch(Exception)
 			{
 				lbxDataForNewSpec.Items.Clear();
+				btnOK.Enabled=false;
 			}
 		}
 

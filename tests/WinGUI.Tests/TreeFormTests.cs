@@ -102,6 +102,12 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
                 ListBox specs = (ListBox)Field(form, "lbxDataForNewSpec");
                 Assert.Equal(new[] { "a.spc", "b.spc" }, specs.Items.Cast<object>().Select(o => o.ToString()).OrderBy(n => n));
 
+                specs.SelectedItem = "a.spc";
+                MethodInfo selected = form.GetType().GetMethod("ctmDataMetafileSpecExplorerWindow_ExpTreeNodeSelected", BindingFlags.NonPublic | BindingFlags.Instance);
+                selected.Invoke(form, new object[] { null, null });
+                Assert.False(((Button)Field(form, "btnOK")).Enabled);
+                selected.Invoke(form, new object[] { dir, ((ExpTree)Field(form, "ctmDataMetafileSpecExplorerWindow")).SelectedItem });
+
                 specs.SelectedItem = "b.spc";
                 ((Button)Field(form, "btnOK")).PerformClick();
                 Assert.Equal(DialogResult.OK, form.DialogResult);
