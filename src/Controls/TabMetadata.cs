@@ -208,18 +208,16 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Controls
 			try
 			{
                
-				// The grid is rebuilt only when the file exists; unsaved rows stay in place if
-				// nothing was saved yet.
 				System.IO.FileInfo f = new System.IO.FileInfo(METASTORENAME);
 				if (f.Exists)
 				{
 					f.Delete();
-					// A fresh store is created rather than cleared, so callers holding the old
-					// Store reference keep the old rows.
-					dsStore = new MetaDataStore();
-					dgMetaData.DataSource = dsStore.MetaData;
-					AddMetaDataColumns();
 				}
+				// A fresh store is created rather than cleared, so callers holding the old
+				// Store reference keep the old rows.
+				dsStore = new MetaDataStore();
+				dgMetaData.DataSource = dsStore.MetaData;
+				AddMetaDataColumns();
 			}
 			catch
 			{
