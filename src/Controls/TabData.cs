@@ -733,7 +733,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Controls
 				if( ext==".mta" || ext==".dta" )
 				{
 					cbxSpecHasOutName.Enabled=true;
-					int selectedIndex = cbxFormat.SelectedIndex;
+					object selectedItem = cbxFormat.SelectedItem;
 					cbxFormat.Items.Clear();
 					cbxFormat.Items.AddRange(new object[] {"Datevalue",
 															  "free",
@@ -741,10 +741,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Controls
 															  "tramo",
 															  "datevaluecomma",
 															  "freecomma"});
-					// Only the first four entries are the same in both lists, so any other earlier
-					// choice falls back to "Datevalue".
-					if( selectedIndex>=0 && selectedIndex<4 )
-						cbxFormat.SelectedIndex = selectedIndex;
+					// The earlier choice is kept by name where this list has it, else "Datevalue".
+					if( cbxFormat.Items.IndexOf(selectedItem)>=0 )
+						cbxFormat.SelectedItem = selectedItem;
 					else
 						cbxFormat.SelectedIndex = 0;
 					lblSpcName.Enabled=false;
@@ -756,7 +755,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Controls
 				else
 				{
 					cbxSpecHasOutName.Enabled=false;
-					int selectedIndex = cbxFormat.SelectedIndex;
+					object selectedItem = cbxFormat.SelectedItem;
 					cbxFormat.Items.Clear();
 					cbxFormat.Items.AddRange(new object[] {"Datevalue",
 															  "free",
@@ -768,8 +767,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Controls
 															  "2L",
 															  "datevaluecomma",
 															  "freecomma"});
-					if( selectedIndex>=0 )
-						cbxFormat.SelectedIndex = selectedIndex;
+					if( cbxFormat.Items.IndexOf(selectedItem)>=0 )
+						cbxFormat.SelectedItem = selectedItem;
 					else
 						cbxFormat.SelectedIndex = 0;
 					lblTitle.Enabled=true;
@@ -869,9 +868,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Controls
 					if( fi.Extension.ToLower()==".mta" || fi.Extension.ToLower()==".dta" )
 					{
 						cbxSpecHasOutName.Enabled=true;
-						// A list of exactly four items marks the metafile format list, so it is
-						// rebuilt only when the wrong list is showing.
-						if( cbxFormat.Items.Count!=4 )
+						// The metafile format lists have four or six items, so the list is rebuilt
+						// only when a longer data-file list is showing.
+						if( cbxFormat.Items.Count>6 )
 						{
 							cbxFormat.Items.Clear();
 							cbxFormat.Items.AddRange(new object[] {"Datevalue",

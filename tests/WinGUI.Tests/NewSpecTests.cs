@@ -73,6 +73,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
             File.WriteAllText(reg, "1 0\n");
             FrmNewSpec f = NewSpec(dir, "", "x13as", 0);
             ((TabUserDefReg)C(f, "tabUserDefReg1")).SetDefaultOptions(reg, "free", "1990.1", "strike", "ao", true, false);
+            ((TabMetadata)C(f, "tabmetadata1")).Store.MetaData.Rows.Add("unsaved", "row");
+            Call(C(f, "tabmetadata1"), "brnClear_Click", null, EventArgs.Empty);
             ((TabMetadata)C(f, "tabmetadata1")).Store.MetaData.Rows.Add("source", "bank");
 
             string spc = CreateFor(f, data);
@@ -93,6 +95,11 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
             File.WriteAllText(Path.Combine(dir, "list.mta"), "gdp\n");
             FrmNewSpec f = NewSpec(dir, "", "x13as", 0);
             C(f, "tbxData").Text = Path.Combine(dir, "list.mta");
+            C(f, "cbxFormat").Text = "datevaluecomma";
+            C(f, "tbxData").Text = Path.Combine(dir, "gdp.dat");
+            C(f, "tbxData").Text = Path.Combine(dir, "list.mta");
+            ((RadioButton)C(f, "rbParentSpec")).Checked = true;
+            ((RadioButton)C(f, "rbSpecFile")).Checked = true;
             Answer(w => w is frmMetafileTitle, w =>
             {
                 ((RadioButton)C(w, "rdbOneTitle")).Checked = true;
@@ -103,7 +110,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
 
             f.btnCreateSpec_Click(null, EventArgs.Empty);
 
-            Assert.Contains("series{ \n    title = \"GDP gdp\"\n    file = \"gdp.dat\"\n", File.ReadAllText(Path.Combine(dir, "gdp.spc")));
+            Assert.Contains("series{ \n    title = \"GDP gdp\"\n    file = \"gdp.dat\"\n    format = datevaluecomma\n", File.ReadAllText(Path.Combine(dir, "gdp.spc")));
         }
 
         [Fact]
