@@ -299,6 +299,10 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
         /// </summary>
         private bool bSettingsNeeded;
         /// <summary>
+        /// SAS FOLDER MISSING AT START.
+        /// </summary>
+        private bool bSasMissing;
+        /// <summary>
         /// FRM DIAGNOSTICS SPREADSHEET (DIAG).
         /// </summary>
         private frmDiagSpreadsheet oDiag;
@@ -601,8 +605,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             {
                 wcs.InstallPath = wcs.InstallPath + "\\";
             }
-            // If the SAS folder is missing, graphing is switched to NONE for this session, and the
-            // switch is saved on close.
+            // If the SAS folder is missing, graphing is switched to NONE for this session only.
+            // Close saves SAS again unless Settings changed it.
             if (wcs.GraphingProgram.ToUpper() == "SAS")
             {
                 bool bOkForSas = true;
@@ -619,6 +623,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     wcs.GraphingProgram = "NONE";
                     bOkForSas = false;
                 }
+                bSasMissing = !bOkForSas;
                 if (bOkForSas)
                 {
                     SASGraph sgraph = new SASGraph();
@@ -846,6 +851,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 wcs.OutputDirectory = tbxOutDir.Text.Trim();
             }
             wcs.CheckBoxSettings = sRunX12Options;
+            if (bSasMissing)
+                wcs.GraphingProgram = "SAS";
             // Settings are saved on every close. A write failure is ignored, so changes from this
             // session may be lost.
             try
@@ -1696,8 +1703,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 // Splits the chosen executable path. For "C:\x13\X13AS.EXE", Executable becomes
                 // "x13as" and InstallPath "C:\x13\".
                 wcs.Executable = Path.GetFileName(wcs.InstallPath);
-                // Replace removes every copy of the file name in the path, not only the last.
-                wcs.InstallPath = wcs.InstallPath.Replace(wcs.Executable, "");
+                wcs.InstallPath = wcs.InstallPath.Substring(0, wcs.InstallPath.Length - wcs.Executable.Length);
                 // ToLower happens before removing ".exe", so an upper-case extension is also
                 // removed.
                 wcs.Executable = wcs.Executable.ToLower().Replace(".exe", "");
@@ -1733,6 +1739,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     oCreateGraph.Close();
                 }
 				wcs.GraphingProgram = FrmSettings.GraphingProgram;
+                bSasMissing = false;
                 if (wcs.GraphingProgram.ToUpper() == "SAS")
                 {
                     wcs.SASGraphingProgramDirectory = FrmSettings.X13GraphBatchDirectory;
@@ -3230,9 +3237,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             {
                 oX12RunSettings.GraphicsDirectory = tbxGraphicsPath.Text.Trim();
             }
-            // For a new spec the output folder is used only if it exists. Unlike a run, the
-            // checkbox is not consulted.
-            if (this.tbxOutDir.Text.Equals(""))
+            // For a new spec the output folder is used only if it is checked and exists, as for
+            // a run.
+            if (!this.chkOutDir.Checked || this.tbxOutDir.Text.Equals(""))
             {
                 oX12RunSettings.OutputDirectory = "";
             }
