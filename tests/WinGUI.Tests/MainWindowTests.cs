@@ -183,11 +183,15 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
         public void EngineChosenAtFirstStartAndCheckBoxesSavedOnExitAreReadBackAtTheNextStart()
         {
             File.Delete(Config);
+            // The engine's folder holds its file name.
+            string engine = Path.Combine(TestFolder.Make(), "x13as.exe files") + "/";
+            Directory.CreateDirectory(engine);
+            File.Copy(Engine + "x13as.exe", engine + "x13as.exe");
             int asked = 0;
             Timer settings = Answer(w => w is frmSettings, w =>
             {
                 asked++;
-                w.Controls.Find("tbxX12exe", true)[0].Text = Engine + "x13as.exe";
+                w.Controls.Find("tbxX12exe", true)[0].Text = engine + "x13as.exe";
                 ((ComboBox)w.Controls.Find("cbxGraphs", true)[0]).SelectedIndex = 1;
                 ((Button)w.Controls.Find("btnSave", true)[0]).PerformClick();
             });
@@ -208,18 +212,32 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
 
             Assert.Equal(1, asked);
             WinX13ConfigSettings wcs = Field<WinX13ConfigSettings>(next, "wcs");
-            Assert.Equal(Engine + "x13as", wcs.InstallPath + wcs.Executable);
+            Assert.Equal(engine + "x13as", wcs.InstallPath + wcs.Executable);
             Assert.Equal("NONE", wcs.GraphingProgram);
             Assert.True(Field<CheckBox>(next, "cbxGflag").Checked);
             Assert.False(Field<CheckBox>(next, "chkShowFolders").Checked);
             Assert.Equal("/tmp/out\\", Field<TextBox>(next, "tbxOutDir").Text);
             next.Dispose();
+
+            // A start that finds the SAS folder missing leaves graphs off for that start only.
+            wcs.GraphingProgram = "SAS";
+            wcs.SASGraphingProgramDirectory = Path.Combine(TestFolder.Make(), "sas");
+            using (StreamWriter w = new StreamWriter(Config))
+                new XmlSerializer(typeof(WinX13ConfigSettings)).Serialize(w, wcs);
+            FrmMain last = new FrmMain();
+            last.Show();
+            Call(last, "miExit_Click_1");
+            using (StreamReader r = new StreamReader(Config))
+                Assert.Equal("SAS", ((WinX13ConfigSettings)new XmlSerializer(typeof(WinX13ConfigSettings)).Deserialize(r)).GraphingProgram);
         }
 
         [Fact]
         public void TemplateSavedFromCreateSpecIsOfferedBySpecFromTemplateAndBecomesTheDefault()
         {
             FrmMain f = Start(TestFolder.Make(), "");
+            // An existing output folder whose box is not ticked.
+            Field<TextBox>(f, "tbxOutDir").Text = TestFolder.Make();
+            string outDir = null;
             Timer save = Answer(w => w is FrmSaveTemplate, w =>
             {
                 w.Controls.Find("tbxTemplateName", true)[0].Text = "main-monthly";
@@ -229,7 +247,10 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
             Timer spec = Answer(w => w is FrmNewSpec, w =>
             {
                 if (specs++ == 0)
+                {
                     Call(w, "miSaveAsDefault_Click");
+                    outDir = Field<ProcessX13Run>(w, "procRun").X13RunSettings.OutputDirectory;
+                }
                 w.Close();
             });
             Call(f, "miCreateSpec_Click");
@@ -247,6 +268,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
             foreach (Timer t in new[] { save, spec, choose })
                 t.Stop();
 
+            Assert.Equal("", outDir);
             Assert.Contains("main-monthly", offered);
             Assert.Equal("main-monthly", Field<WinX13ConfigSettings>(f, "wcs").DefaultSpecTemplate);
             f.Dispose();
