@@ -683,10 +683,12 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 					dgv[i].Refresh();
 				}
 
-				// The new order and tab names are stored in the settings before it is written. A
-				// failed write is ignored, and the change then lasts only for this session.
+				// The new order, tab names and View Spec choice are stored in the settings before
+				// it is written. A failed write is ignored, and the change then lasts only for this
+				// session.
 				ds.ColumnOrder = llCol;
 				ds.TabNames = lTableNames;
+				ds.ShowButton = buttonVisible;
 				try
 				{
 					XmlSerializer xser = new XmlSerializer(typeof(DiagnosticSettings));
