@@ -710,26 +710,26 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     string checkstring = dgv.Rows[i].Cells["sigSeasLBQDataGridViewTextBoxColumn"].Value.ToString().Trim();
                     if (!checkstring.Equals(""))
                     {
-                        // These are substring tests, so text containing "24" also satisfies the
-                        // "4" test, and text containing "12" is caught by the first branch. The
-                        // four branches are checked in order, both fail settings before either
-                        // warn setting, and only the first match styles the cell.
-                        if (ds.FailLBQ12 && (checkstring.IndexOf("12") > -1 || checkstring.IndexOf("4") > -1))
+                        // These are substring tests on labels such as "s12s24", so the quarterly
+                        // lags are matched with their "s" and "s24" does not satisfy the "s4"
+                        // test. The four branches are checked in order, both fail settings before
+                        // either warn setting, and only the first match styles the cell.
+                        if (ds.FailLBQ12 && (checkstring.IndexOf("12") > -1 || checkstring.IndexOf("s4") > -1))
                         {
                             dgv.Rows[i].Cells["sigSeasLBQDataGridViewTextBoxColumn"].Style = failCellStyle;
                             failfound = true;
                         }
-                        else if (ds.FailLBQ24 && (checkstring.IndexOf("24") > -1 || checkstring.IndexOf("8") > -1))
+                        else if (ds.FailLBQ24 && (checkstring.IndexOf("24") > -1 || checkstring.IndexOf("s8") > -1))
                         {
                             dgv.Rows[i].Cells["sigSeasLBQDataGridViewTextBoxColumn"].Style = failCellStyle;
                             failfound = true;
                         }
-                        else if (ds.WarnLBQ12 && (checkstring.IndexOf("12") > -1 || checkstring.IndexOf("4") > -1))
+                        else if (ds.WarnLBQ12 && (checkstring.IndexOf("12") > -1 || checkstring.IndexOf("s4") > -1))
                         {
                             dgv.Rows[i].Cells["sigSeasLBQDataGridViewTextBoxColumn"].Style = warnCellStyle;
                             warnfound = true;
                         }
-                        else if (ds.WarnLBQ24 && (checkstring.IndexOf("24") > -1 || checkstring.IndexOf("8") > -1))
+                        else if (ds.WarnLBQ24 && (checkstring.IndexOf("24") > -1 || checkstring.IndexOf("s8") > -1))
                         {
                             dgv.Rows[i].Cells["sigSeasLBQDataGridViewTextBoxColumn"].Style = warnCellStyle;
                             warnfound = true;
@@ -771,22 +771,22 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     {
                         // This is the same ordered substring test as the LBQ lags: both fail
                         // settings come before both warn settings, and the first match wins.
-                        if (ds.FailBPQ12 && (checkstring.IndexOf("12") > -1 || checkstring.IndexOf("4") > -1))
+                        if (ds.FailBPQ12 && (checkstring.IndexOf("12") > -1 || checkstring.IndexOf("s4") > -1))
                         {
                             dgv.Rows[i].Cells["sigSeasBpqDataGridViewTextBoxColumn"].Style = failCellStyle;
                             failfound = true;
                         }
-                        else if (ds.FailBPQ24 && (checkstring.IndexOf("24") > -1 || checkstring.IndexOf("8") > -1))
+                        else if (ds.FailBPQ24 && (checkstring.IndexOf("24") > -1 || checkstring.IndexOf("s8") > -1))
                         {
                             dgv.Rows[i].Cells["sigSeasBpqDataGridViewTextBoxColumn"].Style = failCellStyle;
                             failfound = true;
                         }
-                        else if (ds.WarnBPQ12 && (checkstring.IndexOf("12") > -1 || checkstring.IndexOf("4") > -1))
+                        else if (ds.WarnBPQ12 && (checkstring.IndexOf("12") > -1 || checkstring.IndexOf("s4") > -1))
                         {
                             dgv.Rows[i].Cells["sigSeasBpqDataGridViewTextBoxColumn"].Style = warnCellStyle;
                             warnfound = true;
                         }
-                        else if (ds.WarnBPQ24 && (checkstring.IndexOf("24") > -1 || checkstring.IndexOf("8") > -1))
+                        else if (ds.WarnBPQ24 && (checkstring.IndexOf("24") > -1 || checkstring.IndexOf("s8") > -1))
                         {
                             dgv.Rows[i].Cells["sigSeasBpqDataGridViewTextBoxColumn"].Style = warnCellStyle;
                             warnfound = true;
