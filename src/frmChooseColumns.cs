@@ -6,7 +6,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI {
     public partial class frmChooseColumns : Form {
         //each of the lists has the possible items to display in the diagnostics after 
         //each of the diagnostic report tabs
-        //the list of items
+        //copies of the lists of items, handed back to the sheet only on OK
         private List<List<string>> llItems;
         //the default placement for each column after each tab in the diagnostics window
         //use this to return to the default placement
@@ -25,7 +25,11 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI {
         public frmChooseColumns(List<List<string>> llCols, ref List<List<string>> llDefaultOrder)
         {
             InitializeComponent();
-            llItems = llCols;
+            llItems = new List<List<string>>();
+            for (int i = 0; i < llCols.Count; i++)
+            {
+                llItems.Add(new List<string>(llCols[i]));
+            }
             llDefault = llDefaultOrder;
             //Column Properties counter - total number in llCols
             int nCount1 = 0;
@@ -195,8 +199,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI {
         /// <param name="e"></param>
         private void btnDefault_Click(object sender, EventArgs e) {
             for (int i = 0; i < 7; i++) {
-                // New controls are built over the same llItems, then reset to the defaults, so the
-                // reset lands in the lists GetColumns returns.
+                // New controls are built over the same copies in llItems, then reset to the
+                // defaults, so the reset lands in the lists GetColumns returns.
                 ucs[i] = new Controls.ucDiagList(llItems, i);
                 ucs[i].ReturnToDefault(llDefault[i]);
             }
