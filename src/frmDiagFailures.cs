@@ -417,11 +417,12 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI {
                 nudWarnOutT.Value = new decimal(ds.WarnOutT);
             }
 
-            // The warn normality checkbox is cleared only when neither fail nor warn is set; when
-            // fail is set it keeps its designer state and the fail handler disables it.
+            // The warn normality checkbox shows the stored warn setting; when fail is set the
+            // fail handler disables it.
             if(ds.FailNormal) {
                 chkFailNormal.Checked =true;
-            } else if(!ds.WarnNormal) {
+            }
+            if(!ds.WarnNormal) {
                 chkWarnNormal.Checked = false;
             }
 
