@@ -96,23 +96,48 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
         }
 
         [Fact]
-        public void ThresholdsChangedInTheFailuresDialogRestyleTheRowAndAreSaved()
+        public void ThresholdsAndColumnsChosenInTheirDialogsRestyleTheRowAndAreSaved()
         {
             string dir = TestFolder.Make();
-            frmDiagSpreadsheet f = Row(dir, "2.00");
+            // Significant seasonal Q statistics at lag 24 only.
+            frmDiagSpreadsheet f = Row(dir, "2.00", "nlbq: 1\nlbq$24: 30.5\nnbpq: 1\nbpq$24: 30.5\n");
             Assert.Same(Get<DataGridViewCellStyle>(f, "warnRowStyle"), Cell(f, 0, "Period").OwningRow.DefaultCellStyle);
 
             OnDialog(d =>
             {
+                Get<CheckBox>(d, "cbViewSpec").Checked = false;
+                Get<Button>(d, "btnOK").PerformClick();
+            });
+            Click(f, "toolStripMenuItem2_Click");
+            OnDialog(d =>
+            {
+                Controls.ucDiagList u = Get<Controls.ucDiagList[]>(d, "ucs")[0];
+                Get<ListBox>(u, "lbColumns").SelectedIndex = 0;
+                Click(u, "btnRemove_Click");
+                Get<Button>(d, "button2").PerformClick();
+            });
+            Click(f, "toolStripMenuItem2_Click");
+            OnDialog(d =>
+            {
                 Get<CheckBox>(d, "chkFailM1").Checked = true;
                 Get<NumericUpDown>(d, "nudFailM1").Value = 1.5m;
+                Get<CheckBox>(d, "chkFailLbq12").Checked = true;
+                Get<CheckBox>(d, "chkFailBPQ12").Checked = true;
+                Get<CheckBox>(d, "chkFailNormal").Checked = true;
+                Get<CheckBox>(d, "chkWarnNormal").Checked = false;
                 Get<Button>(d, "btnOkay").PerformClick();
             });
             Click(f, "failureWarningThreshholdsToolStripMenuItem_Click");
 
             Assert.Same(Get<DataGridViewCellStyle>(f, "failCellStyle"), Cell(f, 3, "M1").Style);
+            Assert.Same(Get<DataGridViewCellStyle>(f, "warnCellStyle"), Cell(f, 2, "Sig Seas LBQ").Style);
+            Assert.Same(Get<DataGridViewCellStyle>(f, "warnCellStyle"), Cell(f, 2, "Sig Seas BPQ").Style);
             Assert.Same(Get<DataGridViewCellStyle>(f, "failRowStyle"), Cell(f, 0, "Period").OwningRow.DefaultCellStyle);
-            Assert.Equal(1.5, Get<DiagnosticSettings>(new frmDiagSpreadsheet("", dir), "ds").FailM[0]);
+            DiagnosticSettings ds = Get<DiagnosticSettings>(new frmDiagSpreadsheet("", dir), "ds");
+            Assert.Equal(1.5, ds.FailM[0]);
+            Assert.False(ds.ShowButton);
+            Assert.Empty(ds.ColumnOrder[6]);
+            Assert.False(Get<CheckBox>(new frmDiagFailures(ref ds), "chkWarnNormal").Checked);
         }
 
         [Fact]
