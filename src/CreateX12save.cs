@@ -32,9 +32,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 
 			sFullFileName = pFullFileName;
 			sX12Dir = pX12Dir;
-			// Takes the text between the last backslash and the last dot, e.g. "C:\\d\\sales.txt"
-			// gives "sales"; a name without a dot makes the length negative and throws.
-			sFileName	 = pFullFileName.Substring(pFullFileName.LastIndexOf("\\") + 1, (pFullFileName.LastIndexOf(".") - pFullFileName.LastIndexOf("\\")) - 1);
+			// Takes the text after the last backslash without its extension, e.g. "C:\\d\\sales.txt"
+			// gives "sales"; a name without an extension is taken whole.
+			sFileName	 = Path.GetFileNameWithoutExtension(pFullFileName.Substring(pFullFileName.LastIndexOf("\\") + 1));
 
 			if (pFormat.ToUpper() == "DATEVALUE") 
 			{

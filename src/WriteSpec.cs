@@ -409,7 +409,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
         }
 
 		/// <summary>
-		/// The key is spelled "lamda" as written here.
+		/// The lamda argument is written under the engine's key "lambda".
 		/// </summary>
 		public void Force(string pForceLamda, string pForceMode, string pPrint, string pForceRho, string pForceRound, string pSave, string pForceStart, string pForceTarget, string pForceType)
 		{
@@ -425,7 +425,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 			sb.Append("force{ \n");
 			if (lForceLamda != "")
 			{
-				sb.Append("    lamda= ");sb.Append(lForceLamda);sb.Append("\n"); 
+				sb.Append("    lambda= ");sb.Append(lForceLamda);sb.Append("\n"); 
 			}
 			if (lForceMode != "")
 			{
@@ -799,22 +799,18 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 			string[] lValue = pValue;
 			string keys = "";
 			string values = "";
-			// Keys and values are collected independently, so a null or empty slot in one array
-			// drops only that side. For example, keys {"a","b"} with values {"1","","3"} give two
-			// keys and two values, and the third value no longer pairs with any key by position.
+			// Keys and values are collected together, so a slot is written only when both its key
+			// and its value are given, and the keys and values stay paired by position.
 			for (int i = 0; i < 20; i++)
 			{
 				// The empty-string test runs before the null test, but both are plain comparisons,
 				// so a null slot is skipped without throwing.
-				if (lValue[i] != "" && lValue[i] != null)
+				if (lValue[i] != "" && lValue[i] != null && lKey[i] != "" && lKey[i] != null)
 				{
 					// Each entry line ends in "\n " with a trailing space, so the next line starts
 					// with one extra space before its own indent. The closing parenthesis line
 					// then follows that space.
 					values = values + "               '" + lValue[i] + "'\n ";
-				}
-				if (lKey[i] != "" && lKey[i] != null)
-				{
 					keys = keys + "               '" + lKey[i] + "'\n ";
 				}
 			}
@@ -833,7 +829,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 		}
 
 		/// <summary>
-		/// The method name is accepted but never written to the section.
+		/// Each argument, the method name included, is written only when given.
 		/// </summary>
 		public void Outlier(string pOutlierTypes, string pOutlierSpan,
 			string pOutlierLSRun, string pOutlierCritical,
@@ -844,6 +840,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 			string lOutlierSpan = pOutlierSpan;
 			string lOutlierLSRun = pOutlierLSRun;
 			string lOutlierCritical = pOutlierCritical;
+			string lOutlierMethod = pOutlierMethod;
 			string lOutlierPrint = pOutlierPrint;
 			string lOutlierSave = pOutlierSave;
 			string lOutlierTcrate = pOutlierTcrate;
@@ -863,6 +860,10 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 			if (lOutlierLSRun != "")
 			{
 				sb.Append("    lsrun= ");sb.Append(lOutlierLSRun);sb.Append("\n"); 
+			}
+			if (lOutlierMethod != "")
+			{
+				sb.Append("    method= ");sb.Append(lOutlierMethod);sb.Append("\n"); 
 			}
 			if (lOutlierTcrate != "")
 			{

@@ -25,7 +25,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
         [Fact]
         public void WriteSpecWritesSectionsInCallOrderAsKeyValueLines()
         {
-            string spec = Path.Combine(TestFolder.Make(), "gdp");
+            string dir = TestFolder.Make();
+            string spec = Path.Combine(dir, "gdp");
             WriteSpec ws = new WriteSpec(spec);
             SDictionary<string, string> series = new SDictionary<string, string>();
             series.Add("title", "\"GDP\"");
@@ -36,11 +37,17 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
             SDictionary<string, string> x11 = new SDictionary<string, string>();
             x11.Add("mode", "mult");
             ws.x11(x11, "seasonal adjustment");
+            ws.Force("0.5", "", "", "", "", "", "", "", "");
+            ws.Outlier("", "", "", "", "addone", "", "", "");
             ws.WriteToFile();
+            File.WriteAllText(spec, "2001 1 100\n");
+            new CreateX12save(spec, dir + "\\", "datevalue", "", "");
 
             string text = File.ReadAllText(spec + ".spc");
             Assert.Equal("series{ \n    title = \"GDP\"\n    start = 2001.1\n    #span = (2001.1,)\n}\n"
-                + "x11{ \n\t#seasonal adjustment\n    mode = mult\n}\n", text);
+                + "x11{ \n\t#seasonal adjustment\n    mode = mult\n}\n"
+                + "force{ \n    lambda= 0.5\n} \noutlier{ \n    method= addone\n} \n", text);
+            Assert.StartsWith("date   gdp\n", File.ReadAllText(Path.Combine(dir, "log", "gdp.a0")));
         }
     }
 }
