@@ -52,6 +52,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 		private string sAssemblyPath = "";
 		private string sEditor = "";
 		private bool bDefaultTemplateChanged = false;
+		private string sDefaultTemplate = "";
 
 		private Controls.TabMetadata tabmetadata1;
 		private Controls.TabSeasonalAdjustment
@@ -2703,8 +2704,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 
         /// <summary>
         /// Validates the tabs, copies their values into the dictionaries and writes the spec or
-        /// specs. Each failed check shows a message, switches to the offending tab, usually calls
-        /// ResetDictionaries, and returns.
+        /// specs. Each failed check shows a message, switches to the offending tab, calls
+        /// ResetDictionaries once values are copied into them, and returns.
         /// </summary>
         private void CreateSpec()
 		{
@@ -2809,7 +2810,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 			}
 
 			dSeries[ "modelspan" ] = this.tabData1.GetModelSpan();
-			if ( dSeries[ "modelspan" ].IndexOf( "bad" ) > -1 )
+			if ( dSeries[ "modelspan" ].IndexOf( "bad2" ) > -1 )
 			{
 				MessageBox.Show("The spans must be in yyyy.mmm, yyyy.mm, or " +
 					"yyyy.q format. Please correct the model span dates on " +
@@ -2890,6 +2891,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 						MessageBoxIcon.Exclamation );
 				}
 				this.tcNewSpec.SelectedTab = this.tcNewSpec.TabPages[ 1 ];
+				this.ResetDictionaries();
 				return;
 			}
 			dOutlier["lsrun"] = tabPriorAdjustment1.GetOutlierRun();
@@ -3868,8 +3870,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 				SpecDefaults args = this.GetSpecDefaults();
 
 				string filename = saveDialog.TemplateName();
-				// The saved name becomes the current template, and DefaultTemplate returns it only
-				// when the dialog marks it as the default.
+				// The saved name becomes the current template, and becomes the default only when
+				// the dialog marks it as the default.
 				this.sTemplate = filename;
 				filename = this.sAssemblyPath + "templates\\" + filename + ".xml";
 
@@ -3880,6 +3882,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 
 				if ( saveDialog.IsDefault() )
 				{
+					this.sDefaultTemplate = this.sTemplate;
 					this.bDefaultTemplateChanged = true;
 				}
 			}
@@ -3891,8 +3894,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             {
                 try
                 {
-                    // Only the in-memory name is cleared. No template file is deleted.
-                    this.sTemplate = "";
+                    // Only the in-memory default name is cleared. No template file is deleted.
+                    this.sDefaultTemplate = "";
 					this.bDefaultTemplateChanged = true;
                 }
                 catch
@@ -3928,11 +3931,11 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 
 			if ( aFrmSpecOptions.ShowDialog() == DialogResult.OK )
 			{
-				// The dictionaries are replaced by the dialog's results. dComposite is not taken
-				// back.
+				// The dictionaries are replaced by the dialog's results.
 				this.dArima = aFrmSpecOptions.GetCurrentArimaSpecArgs();
 				this.dAutomdl = aFrmSpecOptions.GetCurrentAutomdlSpecArgs();
 				this.dCheck = aFrmSpecOptions.GetCurrentCheckSpecArgs();
+				this.dComposite = aFrmSpecOptions.GetCurrentCompositeSpecArgs();
 				this.dEstimate = aFrmSpecOptions.GetCurrentEstimateSpecArgs();
 				this.dForecast = aFrmSpecOptions.GetCurrentForecastSpecArgs();
 				this.dHistory = aFrmSpecOptions.GetCurrentHistorySpecArgs();
@@ -4017,7 +4020,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 			{
 				if ( this.bDefaultTemplateChanged )
 				{
-					return sTemplate;
+					return sDefaultTemplate;
 				}
 				else
 				{
@@ -4026,7 +4029,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 			}
 			set
 			{
-				this.sTemplate = value;
+				this.sDefaultTemplate = value;
 			}
 		}
 

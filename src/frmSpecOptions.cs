@@ -211,9 +211,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 
             foreach (KeyValuePair<string, string> kvp in lComposite)
                 dComposite.Add(kvp.Key, kvp.Value);
-            // This call hands the caller's dictionary to the control, not the local copy built
-            // just above.
-            this.usComposite.SetCurrentSpecArgs(lComposite);
+            this.usComposite.SetCurrentSpecArgs(dComposite);
 
             foreach (KeyValuePair<string, string> kvp in lEstimate)
                 dEstimate.Add(kvp.Key, kvp.Value);
@@ -221,11 +219,11 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 
             foreach (KeyValuePair<string, string> kvp in lForecast)
                 dForecast.Add(kvp.Key, kvp.Value);
-            this.usForecast.SetCurrentSpecArgs(lForecast);
+            this.usForecast.SetCurrentSpecArgs(dForecast);
 
             foreach (KeyValuePair<string, string> kvp in lHistory)
                 dHistory.Add(kvp.Key, kvp.Value);
-            this.usHistory.SetCurrentSpecArgs(lHistory);
+            this.usHistory.SetCurrentSpecArgs(dHistory);
 
             foreach (KeyValuePair<string, string> kvp in lIdentify)
                 dIdentify.Add(kvp.Key, kvp.Value);
@@ -233,11 +231,11 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 
             foreach (KeyValuePair<string, string> kvp in lOutlier)
                 dOutlier.Add(kvp.Key, kvp.Value);
-            this.usOutlier.SetCurrentSpecArgs(lOutlier);
+            this.usOutlier.SetCurrentSpecArgs(dOutlier);
 
             foreach (KeyValuePair<string, string> kvp in lRegression)
                 dRegression.Add(kvp.Key, kvp.Value);
-            this.usRegression.SetCurrentSpecArgs(lRegression);
+            this.usRegression.SetCurrentSpecArgs(dRegression);
 
 
             foreach (KeyValuePair<string, string> kvp in lSeries)
@@ -246,7 +244,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 
             foreach (KeyValuePair<string, string> kvp in lSlidingspans)
                 dSlidingspans.Add(kvp.Key, kvp.Value);
-            this.usSlidingspans.SetCurrentSpecArgs(lSlidingspans);
+            this.usSlidingspans.SetCurrentSpecArgs(dSlidingspans);
 
             foreach (KeyValuePair<string, string> kvp in lTransform)
                 dTransform.Add(kvp.Key, kvp.Value);
@@ -254,7 +252,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 
             foreach (KeyValuePair<string, string> kvp in lX11)
                 dX11.Add(kvp.Key, kvp.Value);
-            this.usX11.SetCurrentSpecArgs(lX11);
+            this.usX11.SetCurrentSpecArgs(dX11);
 
             // X12 specs have no seats or spectrum section, so those two tabs are taken off the
             // dialog here and the user cannot enter values the X12 engine would not read. Their
@@ -341,7 +339,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 
             foreach (KeyValuePair<string, string> kvp in lComposite)
                 dComposite.Add(kvp.Key, kvp.Value);
-            this.usComposite.SetCurrentSpecArgs(lComposite);
+            this.usComposite.SetCurrentSpecArgs(dComposite);
 
             foreach (KeyValuePair<string, string> kvp in lEstimate)
                 dEstimate.Add(kvp.Key, kvp.Value);
@@ -349,11 +347,11 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 
             foreach (KeyValuePair<string, string> kvp in lForecast)
                 dForecast.Add(kvp.Key, kvp.Value);
-            this.usForecast.SetCurrentSpecArgs(lForecast);
+            this.usForecast.SetCurrentSpecArgs(dForecast);
 
             foreach (KeyValuePair<string, string> kvp in lHistory)
                 dHistory.Add(kvp.Key, kvp.Value);
-            this.usHistory.SetCurrentSpecArgs(lHistory);
+            this.usHistory.SetCurrentSpecArgs(dHistory);
 
             foreach (KeyValuePair<string, string> kvp in lIdentify)
                 dIdentify.Add(kvp.Key, kvp.Value);
@@ -361,11 +359,11 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 
             foreach (KeyValuePair<string, string> kvp in lOutlier)
                 dOutlier.Add(kvp.Key, kvp.Value);
-            this.usOutlier.SetCurrentSpecArgs(lOutlier);
+            this.usOutlier.SetCurrentSpecArgs(dOutlier);
 
             foreach (KeyValuePair<string, string> kvp in lRegression)
                 dRegression.Add(kvp.Key, kvp.Value);
-            this.usRegression.SetCurrentSpecArgs(lRegression);
+            this.usRegression.SetCurrentSpecArgs(dRegression);
 
             // Seats and spectrum values are only loaded in this overload. After the X12 overload
             // runs, their controls keep only the argument lists set in the constructor.
@@ -379,7 +377,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 
             foreach (KeyValuePair<string, string> kvp in lSlidingspans)
                 dSlidingspans.Add(kvp.Key, kvp.Value);
-            this.usSlidingspans.SetCurrentSpecArgs(lSlidingspans);
+            this.usSlidingspans.SetCurrentSpecArgs(dSlidingspans);
 
             // Spectrum follows the same copy-then-hand-over pattern as seats.
             foreach (KeyValuePair<string, string> kvp in lSpectrum)
@@ -392,7 +390,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 
             foreach (KeyValuePair<string, string> kvp in lX11)
                 dX11.Add(kvp.Key, kvp.Value);
-            this.usX11.SetCurrentSpecArgs(lX11);
+            this.usX11.SetCurrentSpecArgs(dX11);
         }
         /// <summary>
         /// gets the current SDictionary of x12 arima arguments

@@ -76,6 +76,16 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
             ((TabMetadata)C(f, "tabmetadata1")).Store.MetaData.Rows.Add("unsaved", "row");
             Call(C(f, "tabmetadata1"), "brnClear_Click", null, EventArgs.Empty);
             ((TabMetadata)C(f, "tabmetadata1")).Store.MetaData.Rows.Add("source", "bank");
+            ((TabMetadata)C(f, "tabmetadata1")).Store.MetaData.Rows.Add("unit", "");
+            Answer(w => w is frmSpecOptions, w =>
+            {
+                Control x11 = C(w, "usX11");
+                C(x11, "cbArguments").Text = "mode";
+                C(x11, "txtValue").Text = "add";
+                Call(x11, "btnAdd_Click", null, EventArgs.Empty);
+                ((Button)C(w, "btnCancel")).PerformClick();
+            });
+            Call(f, "menuItem5_Click", null, EventArgs.Empty);
 
             string spc = CreateFor(f, data);
 
@@ -84,7 +94,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
             Assert.Contains("transform{ \n    function = auto\n}\n", spc);
             Assert.Contains("    aictest = ( td easter  user)\n    file = \"" + reg + "\"\n    format = free\n    start = 1990.1\n"
                 + "    user = (strike)\n    usertype = (ao)\n", spc);
-            Assert.Contains("x11{ \n    seasonalma = s3x5\n", spc);
+            Assert.Contains("x11{ \n    seasonalma = s3x5\n    savelog = all\n}\n", spc);
         }
 
         [Fact]
@@ -165,6 +175,12 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
                 ((Button)C(w, "btnOK")).PerformClick();
             });
 
+            Call(a, "miSaveAsDefault_Click", null, EventArgs.Empty);
+            Answer(w => w is FrmSaveTemplate, w =>
+            {
+                C(w, "tbxTemplateName").Text = "other";
+                ((Button)C(w, "btnOK")).PerformClick();
+            });
             Call(a, "miSaveAsDefault_Click", null, EventArgs.Empty);
 
             Assert.Equal("mine", a.DefaultTemplate);
