@@ -1761,7 +1761,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
         /// </summary>
         public void SetColorComments(bool colorComments)
         {
-            if (!btnComment.Enabled) return;
+            if (!sFileName.EndsWith(".spc", StringComparison.OrdinalIgnoreCase)) return;
             // The flag is set before recolouring because SelectionColor changes raise TextChanged.
             // It is cleared again once the recolouring has finished.
             bFontChange = true;
