@@ -179,23 +179,24 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 
 				string strPath = ctmExplorerWindow.SelectedItem.Path.ToString();
 				
+				FileInfo[] SpecFiles, DataFiles, UserFiles, OutFiles, LogFiles;
 				try
 				{
 					diSelDir = new DirectoryInfo(strPath);
+					SpecFiles = diSelDir.GetFiles("*.spc");
+					DataFiles = diSelDir.GetFiles("*.gmt");
+					UserFiles = diSelDir.GetFiles("*.udg");
+					OutFiles = diSelDir.GetFiles("*.out");
+					// Log files are named base_log.html, so their base name is cut at the last
+					// underscore rather than the last dot.
+					LogFiles = diSelDir.GetFiles("*_log.html");
 				}
 				catch
 				{
-					// A path that cannot be opened as a folder leaves both lists empty.
+					// A path that cannot be opened or read as a folder (gone, not ready, no
+					// access) leaves both lists empty.
 					return;
 				}
-
-				FileInfo[] SpecFiles = diSelDir.GetFiles("*.spc");
-				FileInfo[] DataFiles = diSelDir.GetFiles("*.gmt");
-				FileInfo[] UserFiles = diSelDir.GetFiles("*.udg");
-				FileInfo[] OutFiles = diSelDir.GetFiles("*.out");
-				// Log files are named base_log.html, so their base name is cut at the last
-				// underscore rather than the last dot.
-				FileInfo[] LogFiles = diSelDir.GetFiles("*_log.html");
 
 				ArrayList arFiles = new ArrayList();
 				ArrayList arExt = new ArrayList();
@@ -331,8 +332,10 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 					for (int k=0;k<aFiles.Length;k++)
 					{
 						// A file is deleted only when its extension is checked, so a run can be
-						// partly cleared, e.g. only its .out file.
-						if (clbExtensions.CheckedItems.Contains("*" + aFiles[k].Extension.ToLower()))
+						// partly cleared, e.g. only its .out file. The mask also matches runs whose
+						// names go on after a dot (a.b.spc for a), so the base name must be this run's.
+						if (clbExtensions.CheckedItems.Contains("*" + aFiles[k].Extension.ToLower())
+							&& String.Compare(Path.GetFileNameWithoutExtension(aFiles[k].Name), sName, true) == 0)
 						{
 							frmCD.addFile(aFiles[k].Name);
 							arFilestoDelete.Add(aFiles[k]);

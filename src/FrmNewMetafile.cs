@@ -566,7 +566,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 				
 				// Loops until the chosen name is free or the user accepts overwriting: OK takes a
 				// new name and rechecks it, Ignore and No proceed with the current name, and any
-				// other result abandons creation. The form is hidden while FrmFileExist is shown.
+				// other result abandons creation. The form is hidden while FrmFileExist is shown
+				// and shown again when it closes.
 				while (b_FileExists) 
 				{					
 					//if exists; ask name: fFileExist.sNewNameVar
@@ -577,6 +578,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 						fFileExist.Owner = this;
 						this.Hide();
 						DialogResult dlgResult2 = fFileExist.ShowDialog();
+						this.Show();
 						//ok, cancel, show dialog on Create button, Create Metafile, ignore if click on OK button
 						if (dlgResult2 == DialogResult.OK) 
 						{
@@ -618,9 +620,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 
 				// The composite parent's base name (text before the last dot) is captured here so
 				// the series loops below skip it; it is then written once as the final line.
-				// rdbCAYes.Visible reflects its parent group, which is hidden for data metafiles,
-				// so this only applies to .mta output.
-				if (this.rdbCAYes.Visible && this.rdbCAYes.Checked && this.cbxCompositeAdj.SelectedIndex >=0) 
+				// The composite group is hidden for data metafiles, so this only applies to .mta
+				// output.
+				if (isMta && this.rdbCAYes.Checked && this.cbxCompositeAdj.SelectedIndex >=0) 
 				{
 					sCAFileName=this.cbxCompositeAdj.SelectedItem.ToString();
 					sCAFileName = sCAFileName.Substring(0,sCAFileName.LastIndexOf("."));

@@ -63,8 +63,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 			}
 			catch(Exception e)
 			{
-				//Catch any exception
+				// The engine could not be started, or its log folder made: no output will come.
 				string stack = e.ToString();
+				System.Windows.Forms.MessageBox.Show("Error running " + sWinX12Dir + sWinX12Exe + ".\n\n" + e.Message);
 			}
 		}
 

@@ -1947,8 +1947,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 		
 		/// <summary>
 		/// Writes everything appended so far to the spec name plus ".spc" in one pass. An empty
-		/// builder still creates an empty file. Any exception from opening or writing is caught
-		/// here and never reaches the caller, so a failed write looks the same as a successful one.
+		/// builder still creates an empty file. A failure to open or write the file is shown to
+		/// the user and does not reach the caller.
 		/// </summary>
 		public void WriteToFile()
 		{
@@ -1961,8 +1961,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 				sw.Write(sb.ToString());
 				sw.Close();
 			} 
-			catch 
+			catch (Exception eWrite)
 			{
+				System.Windows.Forms.MessageBox.Show("Unable to save file.\n\n" + eWrite.Message);
 			}
 		}
 	}

@@ -110,6 +110,12 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
             missing.Stop();
             Assert.Equal("Output Path Error", said);
             Field<CheckBox>(f, "chkOutDir").Checked = false;
+            // An engine that cannot be started is reported.
+            said = null;
+            missing.Start();
+            new RunX12(dir + "/", "none", Home).StartProcess("gdp", dir + "\\");
+            missing.Stop();
+            Assert.Equal("", said);
             // A run that never writes its files ends its wait dialogs, so the test fails instead of waiting.
             Timer stuck = new Timer { Interval = 20000 };
             stuck.Tick += (s, e) => Application.OpenForms.OfType<FrmProgress>().ToList().ForEach(w => w.Close());

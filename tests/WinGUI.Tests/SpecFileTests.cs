@@ -1,4 +1,5 @@
 using System.IO;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
@@ -48,6 +49,18 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
                 + "x11{ \n\t#seasonal adjustment\n    mode = mult\n}\n"
                 + "force{ \n    lambda= 0.5\n} \noutlier{ \n    method= addone\n} \n", text);
             Assert.StartsWith("date   gdp\n", File.ReadAllText(Path.Combine(dir, "log", "gdp.a0")));
+
+            // A spec that cannot be written is reported.
+            bool told = false;
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f.GetType().Name == "MessageBoxForm") { t.Stop(); told = true; f.Close(); return; }
+            };
+            t.Start();
+            new WriteSpec(Path.Combine(dir, "missing", "gdp")).WriteToFile();
+            Assert.True(told);
         }
     }
 }

@@ -24,8 +24,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
         [Fact]
         public void DeleteFilesListsRunsAndExtensionsAndDeletesTheCheckedFilesOnOK()
         {
-            string dir = Folder("a.spc", "a.out", "a.udg", "b.spc");
-            string[] shown = null;
+            string dir = Folder("a.spc", "a.out", "a.udg", "a.b.spc", "b.spc");
+            string[] shown = null, remaining = null;
             Timer answer = new Timer { Interval = 100 };
             answer.Tick += delegate
             {
@@ -41,16 +41,22 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
                 ((ExpTree)Field(form, "ctmExplorerWindow")).ExpandANode(dir, true);
                 CheckedListBox files = (CheckedListBox)Field(form, "clbFiles");
                 CheckedListBox exts = (CheckedListBox)Field(form, "clbExtensions");
-                Assert.Equal(new object[] { "a", "b" }, files.Items.Cast<object>());
+                Assert.Equal(new object[] { "a", "a.b", "b" }, files.Items.Cast<object>());
                 Assert.Equal(new object[] { "*.out", "*.spc", "*.udg" }, exts.Items.Cast<object>());
 
                 files.SetItemChecked(0, true);
                 exts.SetItemChecked(2, false);
                 answer.Start();
                 ((Button)Field(form, "btnDelete")).PerformClick();
+                remaining = Directory.GetFiles(dir).Select(Path.GetFileName).OrderBy(n => n).ToArray();
+
+                // A folder that is gone when it is selected leaves both lists empty.
+                Directory.Delete(dir, true);
+                form.GetType().GetMethod("ctmExplorerWindow_ExpTreeNodeSelected", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { dir, null });
+                Assert.Empty(files.Items);
             }
             Assert.Equal(new[] { "a.out", "a.spc" }, shown);
-            Assert.Equal(new[] { "a.udg", "b.spc" }, Directory.GetFiles(dir).Select(Path.GetFileName).OrderBy(n => n));
+            Assert.Equal(new[] { "a.b.spc", "a.udg", "b.spc" }, remaining);
         }
 
         [Fact]
