@@ -2965,6 +2965,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 			{
 				this.bHardcode = false;
 				this.bHardcodeForecast = false;
+				this.bHardcodeAIC = false;
+				this.bHardcodeX11GMSR = false;
 				this.bHardcodeOutlier = tabPriorAdjustment1.GetHardcodeOutlier();
 				// save the log transformation used in the log file for bug tracking
 				if ( !this.bHardcodeTransform && 

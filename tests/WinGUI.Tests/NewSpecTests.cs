@@ -159,6 +159,27 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
         }
 
         [Fact]
+        public void AnnualCreateAfterARejectedOneRunsNoEngineForTheAICTest()
+        {
+            string dir = TestFolder.Make();
+            Directory.CreateDirectory(Path.Combine(dir, "log"));
+            string data = Path.Combine(dir, "gdp.dat");
+            File.WriteAllText(data, "1990 1 100\n");
+            FrmNewSpec f = NewSpec(dir, "", Engine, 3);
+            ((CheckBox)C(f, Hardcodes[0])).Checked = ((CheckBox)C(f, Hardcodes[1])).Checked = false;
+            C(f, "tbxData").Text = data;
+            C(f, "tbxSpcName").Text = "";
+            Answer(w => w.Modal, w => w.Close());
+            f.btnCreateSpec_Click(null, EventArgs.Empty);
+            ((ComboBox)C(f, "cbxPeriod")).SelectedItem = "1";
+            C(f, "tbxSpcName").Text = "gdp.spc";
+
+            CreateFor(f, data);
+
+            Assert.False(File.Exists(Path.Combine(dir, "log", "gdp.out")));
+        }
+
+        [Fact]
         public void TemplateSavedAndLoadedBackGivesTheSameTabValues()
         {
             string dir = TestFolder.Make();
