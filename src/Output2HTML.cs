@@ -716,9 +716,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 							iTempYear = Int32.Parse(arrSplit[0]);
 							iTempMonth = Int32.Parse(arrSplit[1]);
 
-							// Skips grid rows until year or month matches. If a row never matches,
+							// Skips grid rows until year and month match. If a row never matches,
 							// iFilePos runs past the grid and throws.
-							while(iTempYear != arrYears[iFilePos,0] && iTempMonth != arrYears[iFilePos, 1])
+							while(iTempYear != arrYears[iFilePos,0] || iTempMonth != arrYears[iFilePos, 1])
 							{
 								iFilePos ++;
 							}
