@@ -145,32 +145,14 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
             Directory.CreateDirectory(Path.Combine(dir, "log"));
             string data = Path.Combine(dir, "gdp.dat");
             File.WriteAllText(data, "1990 1 100\n");
-            FrmNewSpec f = NewSpec(dir, "", Engine, 1);
-            C(f, "tbxData").Text = data;
-            C(f, "tbxSpcName").Text = "";
-            Answer(w => w.Modal, w => w.Close());
-            f.btnCreateSpec_Click(null, EventArgs.Empty);
-            ((CheckBox)C(f, Hardcodes[0])).Checked = false;
-            C(f, "tbxSpcName").Text = "gdp.spc";
-
-            CreateFor(f, data);
-
-            Assert.False(File.Exists(Path.Combine(dir, "log", "gdp.out")));
-        }
-
-        [Fact]
-        public void AnnualCreateAfterARejectedOneRunsNoEngineForTheAICTest()
-        {
-            string dir = TestFolder.Make();
-            Directory.CreateDirectory(Path.Combine(dir, "log"));
-            string data = Path.Combine(dir, "gdp.dat");
-            File.WriteAllText(data, "1990 1 100\n");
             FrmNewSpec f = NewSpec(dir, "", Engine, 3);
-            ((CheckBox)C(f, Hardcodes[0])).Checked = ((CheckBox)C(f, Hardcodes[1])).Checked = false;
+            ((CheckBox)C(f, Hardcodes[1])).Checked = false;
             C(f, "tbxData").Text = data;
             C(f, "tbxSpcName").Text = "";
             Answer(w => w.Modal, w => w.Close());
             f.btnCreateSpec_Click(null, EventArgs.Empty);
+            // The AIC test is hard-coded only for periods other than 1.
+            ((CheckBox)C(f, Hardcodes[0])).Checked = false;
             ((ComboBox)C(f, "cbxPeriod")).SelectedItem = "1";
             C(f, "tbxSpcName").Text = "gdp.spc";
 
