@@ -165,9 +165,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 				return false;
 			}
 			statusBar1.Panels[1].Text = sFileName;
-			// LastIndexOf returns -1 when the name contains no backslash, and +1 then makes the
-			// substring the whole name.
-			string fname = sFileName.Substring(sFileName.LastIndexOf("\\") + 1);
+			string fname = Path.GetFileName(sFileName);
 			this.Text = "View File: " + fname;
             try
             {
@@ -1193,7 +1191,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 
                 sFileName = dSaveFile.FileName;
                 statusBar1.Panels[1].Text = sFileName;
-				string fname = sFileName.Substring(sFileName.LastIndexOf("\\") + 1);
+				string fname = Path.GetFileName(sFileName);
 				this.Text = "View File: " + fname;
 				btnSave.Enabled = false;
 				bAllowSave = true;

@@ -21,7 +21,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
         }
 
         [Fact]
-        public void ReplaceBoxReplacesNextMatchThenAllMatchesInTheEditor()
+        public void ReplaceBoxReplacesNextMatchThenAllMatchesInTheEditorAndSaveAsNamesTheWindow()
         {
             string spec = Path.Combine(TestFolder.Make(), "gdp.spc");
             File.WriteAllText(spec, "x11{ mode = mult }\n#x11{ mode = add }");
@@ -41,6 +41,23 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
             AnswerMessageBox();
             ((Button)rep.Controls["btnReplaceAll"]).PerformClick();
             Assert.Equal("mode{ type = mult }\n#mode{ mode = add }", rtb.Text);
+            Assert.Equal("View File: gdp.spc", view.Text);
+
+            // Save As takes the full path typed into the file dialog.
+            string copy = Path.Combine(Path.GetDirectoryName(spec), "copy.spc");
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                if (d == null) return;
+                t.Stop();
+                d.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = copy;
+                ((Button)d.AcceptButton).PerformClick();
+            };
+            t.Start();
+            ((Button)view.Controls["btnSaveAs"]).PerformClick();
+            Assert.Equal(rtb.Text, File.ReadAllText(copy).TrimEnd());
+            Assert.Equal("View File: copy.spc", view.Text);
             view.Dispose();
         }
 
