@@ -56,7 +56,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
         }
 
         /// <summary>Types path as the file name of the next file dialog and accepts it.</summary>
-        static void ChooseFile(string path)
+        internal static void ChooseFile(string path)
         {
             OnDialog(d =>
             {

@@ -51,16 +51,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
             Assert.StartsWith("date   gdp\n", File.ReadAllText(Path.Combine(dir, "log", "gdp.a0")));
 
             // A spec that cannot be written is reported.
-            bool told = false;
-            Timer t = new Timer { Interval = 100 };
-            t.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms)
-                    if (f.GetType().Name == "MessageBoxForm") { t.Stop(); told = true; f.Close(); return; }
-            };
-            t.Start();
+            Timer told = ViewerTests.AnswerMessageBox();
             new WriteSpec(Path.Combine(dir, "missing", "gdp")).WriteToFile();
-            Assert.True(told);
+            Assert.False(told.Enabled);
         }
     }
 }

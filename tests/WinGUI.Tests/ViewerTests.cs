@@ -8,8 +8,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
 {
     public class ViewerTests
     {
-        // Closes the next message box that opens (a form of its own under Mono).
-        static void AnswerMessageBox()
+        // Closes the next message box that opens (a form of its own under Mono); the timer stops once it has.
+        internal static Timer AnswerMessageBox()
         {
             Timer t = new Timer { Interval = 100 };
             t.Tick += (s, e) =>
@@ -18,6 +18,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
                     if (f.GetType().Name == "MessageBoxForm") { t.Stop(); f.Close(); return; }
             };
             t.Start();
+            return t;
         }
 
         [Fact]
@@ -45,16 +46,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
 
             // Save As takes the full path typed into the file dialog.
             string copy = Path.Combine(Path.GetDirectoryName(spec), "copy.spc");
-            Timer t = new Timer { Interval = 100 };
-            t.Tick += (s, e) =>
-            {
-                Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                if (d == null) return;
-                t.Stop();
-                d.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = copy;
-                ((Button)d.AcceptButton).PerformClick();
-            };
-            t.Start();
+            DiagnosticsTests.ChooseFile(copy);
             ((Button)view.Controls["btnSaveAs"]).PerformClick();
             Assert.Equal(rtb.Text, File.ReadAllText(copy).TrimEnd());
             Assert.Equal("View File: copy.spc", view.Text);
